@@ -1,0 +1,617 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using BRARENEX.SQLServerBackupRestore;
+using System.Runtime.InteropServices;
+
+namespace GARTELIX.Global
+{
+    public abstract class GlobalStatics
+    {
+        #region public STATIKS
+
+        public const int DEFAULT_BACKUPFILES_TO_STORE = 10;
+        public static string DEFAULT_SETTINGS_FILENAME = "settings.xml";
+        /// <summary>
+        /// Timestamp pattern for backup file names: 14 digits with the year first, so the names
+        /// sort in time order as plain strings.
+        /// </summary>
+        public const string BACKUP_FILE_NAMEFORMAT = "yyyyMMddHHmmss";
+        public const string DEFAULT_DATETIME_FORMAT = "dd.MM.yyyy HH:mm:ss";
+        public const string XMLNS_FPV_FSR = "urn:at.gv.brz.fsr";
+        public const string XMLNS_FPV_EXPORT = "http://www.bos.at/fsr";
+        public const string PCVISIT_DownloadURL = "http://www.pcvisit.de/service/gastmodule.html";
+        public const string URL_SUPPORT_HOMEPAGE = "https://support.example/sites/FS-Online/default.aspx";
+        public static int SQLServer_STATIC_PORT = 7200;
+        public static readonly string MsSqlPrefix = LocalStatics.MsSqlPrefix;
+        public static readonly string SQLEXPRESSINSTANCE_NAME = LocalStatics.SQLEXPRESSINSTANCE_NAME;
+        public static string SqlExpress2008InstanzName = "SQLEXPRESS2008";
+
+
+
+        public const string SYSPARAM_PRV_KENNUNG = "PRV";
+        /// <summary>
+        /// Enum zur Unterscheidung zw. den enthaltenen SYSPARAM - Werten
+        /// </summary>
+        public enum SYSPARAM_TEILSYSTEME
+        {
+            PRV,
+            PPC,
+            DB
+        }
+
+        /// <summary>
+        /// Die Konstanten stellen ein unter .NET nicht lösbares Problem dar (Enum ist kein Generic), aber in den SQL-Procs verwendet werden
+        /// WICHTIG: -> Gleiche INDIZES wie auf RI - TB1
+        /// </summary>
+        public enum SYSPARAM_KEY_PRV
+        {
+            /// <summary>
+            /// The implicit ordinals starting at 0 are the keys. Add new entries only at the end,
+            /// because inserting or reordering shifts every later value.
+            /// </summary>
+            AktProgrammVersion,
+            Aufsichtsperson,
+            BisDatum,
+            DBVersion,
+            Pruefungsmodus_STATUS,
+            Aufsichtsperson_HOST,
+            Seriennummer,
+            XML_ENABLE_COMPRESSION,
+            XML_ENABLE_VALIDATION,
+            XML_ENABLE_DIGITALSIGNATURE,
+            XML_INCOMING_ONLYSIGNED,
+            XML_OUTGOING_ONLYSIGNED,
+            XML_CERT_SUBJECT,
+            FS_BUNDESLAND,
+            FS_LIZENZNUMMER,
+            PS_WS_URI,
+            FPV_WS_URI,
+            PRINT_Protokoll,
+            PRINT_Fragen,
+            PRINT_Images,
+            PRINT_Images_ALL,
+            PRINT_Images_WRONG,
+            PRINT_Duplikat,
+            FRAGENSTANDS_DATUM,
+            Aufsichtsperson_BenutzerID,
+            Aufsichtsperson_Name,
+            COMPATIBLITY_2_0_16_0,
+            INSTALL_MIGRATION_PACK2017,
+            IS_INSTALLED_MIGRATION_PACK2017,
+            FSONL_FPV_CERTSerialNumber,
+            FSONL_CERTIFICATE_HELP_LINK,
+            EID_istAktiv,
+            Aufsichtsperson_AnmeldeDatum,
+            Aufsichtsperson_IstEidAnmeldung,
+            Dgs_Seriennummer,
+            Dgs_Pruefstelle,
+            Dgs_Pruefung_moeglich,
+            Dgs_Pruefung_ist_aktiv,
+            CERTIFICATE_Thumbprint,
+            MinPPCVersion
+        };
+
+        /// <summary>
+        /// Erlaubte SchemaValues für DB2-Zugriff
+        /// </summary>
+        /// <returns></returns>
+        public static List<string> getAllowedDataBaseSchema_Keys()
+        {
+            // A new list with a single entry on each call, so a caller can change it without
+            // affecting other callers.
+            return new List<string>() { LocalStatics.MsSql.ConnectionStringValues.Database };
+        }
+
+        #endregion
+
+        #region Settings stuff
+
+        /// <summary>
+        /// Gibt einheitliche Werte für SpecialData zurück (Merge)
+        /// </summary>
+        /// <param name="data_obj"></param>
+        /// <returns></returns>
+        public static String getSpecialData(String data_obj)
+        {
+            return getSpecialData(data_obj, 0);
+        }
+
+        /// <summary>
+        /// Gibt einheitliche Werte als Liste für
+        /// SpecialData (DGSSERver, DGSCP, ..) zurück
+        /// </summary>
+        /// <param name="data_obj"></param>
+        /// <returns></returns>
+        public static List<String> getSpecialDataList(String data_obj)
+        {
+            return LocalStatics.GetSpecialDataList(data_obj);
+        }
+
+        /// <summary>
+        /// Gibt einheitliche Werte für SpecialData zurück (Merge) + INDEX (für XXX1, XXX2, XXXn, ...
+        /// </summary>
+        /// <param name="data_obj"></param>
+        /// <returns></returns>
+        public static String getSpecialData(String data_obj, int index)
+        {
+            // An index past the end falls back to the last entry; e.g. with three entries, index 5
+            // returns entry 2. A null or empty list yields string.Empty.
+            List<String> data_list = LocalStatics.GetSpecialDataList(data_obj);
+
+            if (data_list != null && data_list.Count > 0)
+            {
+                if (data_list.Count > index)
+                    return data_list[index].ToString();
+                else
+                    return data_list[data_list.Count - 1].ToString();
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Validiert einen String mit einem Speziellen String gemerged aus SpecialData
+        /// Gibt TRUE zurück, wenn der gesuchte String in den gemerged String vorkommt.
+        /// Dies dient zur Kompatibilität von ausgewählten internen Strings für die Odbc Client
+        /// </summary>
+        /// <param name="data_obj"></param>
+        /// <returns></returns>
+        public static bool validateValue_ForSpecialDataArray(String data_obj, String validationValue, int maxCompatibilityIndex)
+        {
+            // Any exception while reading or comparing the list yields false.
+            try
+            {
+                List<String> data_list = LocalStatics.GetSpecialDataList(data_obj);
+
+                if (data_list != null && data_list.Count > 0)
+                {
+                    for (int i = 0; i < data_list.Count; i++)
+                    {
+                        // -1 checks every entry. Otherwise only entries 0..maxCompatibilityIndex
+                        // count; e.g. 1 compares entries 0 and 1 only.
+                        if (maxCompatibilityIndex != -1 && i > maxCompatibilityIndex)
+                            return false;
+
+                        if (data_list[i].ToString() == validationValue)
+                            return true;
+                    }
+                }
+            }
+            catch { }
+
+            return false;
+        }
+
+
+
+
+
+        /// <summary>
+        /// Liefert das generierte "Standard" ConnectionString Template
+        /// </summary>
+        /// <returns></returns>
+        public static String GetDefaultTemplate_sa(String hostname, String instance, String param1)
+        {
+            // Six pipe-separated fields, with host and instance twice as \\host\instance; e.g.
+            // host PC1 and instance X start with \\PC1\X|\\PC1\X|sa|. A null or empty param1 falls
+            // back to the USER_PWD entry.
+            return String.Format(
+            @"\\{0}\{1}|\\{0}\{1}|sa|{2}|{3}|{4}"
+            , new Object[] 
+                { 
+                    hostname,
+                    instance,
+                    getSpecialData("DBConst.SPECIAL_DATA_DB_BACKUPFILENAME"),
+                    getSpecialData("DBConst.SPECIAL_SA"),
+                    string.IsNullOrEmpty(param1) ? getSpecialData("DBConst.USER_PWD") : param1
+                });
+        }
+
+        /// <summary>
+        /// Liefert das generierte "Standard" ConnectionString Template für GARTELIX - Benutzer
+        /// </summary>
+        /// <returns></returns>
+        public static String getDefaultTemplate_GARTELIX(String hostname, String param1)
+        {
+            // Same layout as GetDefaultTemplate_sa. Here the instance is always
+            // SQLEXPRESSINSTANCE_NAME and the fifth field comes from SPECIAL_BM_USERPW.
+            return String.Format(
+                @"\\{0}\{1}|\\{0}\{1}|sa|{2}|{3}|{4}"
+                , new Object[]
+                { 
+                    hostname,
+                    SQLEXPRESSINSTANCE_NAME,
+                    getSpecialData("DBConst.SPECIAL_DATA_DB_BACKUPFILENAME"),
+                    getSpecialData("DBConst.SPECIAL_BM_USERPW"),
+                    string.IsNullOrEmpty(param1) ?
+                      getSpecialData("DBConst.USER_PWD") : param1
+                });
+        }
+
+        #endregion
+
+        #region MSSQL methods
+        /// <summary>
+        /// Kapselungsmethode zur respektierung der SQL-Ents-Lizenz (Im privaten Einsatz wird symetric kein Schlüssel geöffnet)
+        /// </summary>
+        /// <param name="sqlConnection"></param>
+        public static void openSymKey(SqlConnection sqlConnection)
+        {
+            LocalStatics.OpenSymKey(sqlConnection);
+        }
+
+        /// <summary>
+        /// Kapselungsmethode zur respektierung der SQL-Ents-Lizenz (Im privaten Einsatz wird symetric kein Schlüssel geschlossen)
+        /// </summary>
+        /// <param name="sqlConnection"></param>
+        public static void closeSymKey(SqlConnection sqlConnection)
+        {
+            LocalStatics.CloseSymKey(sqlConnection);
+        }
+
+        /// <summary>
+        /// Kapslungsmethode zur prüfung, ob der aktuelle Schlüssel geöffnet ist oder nicht
+        /// </summary>
+        /// <param name="sqlConnection"></param>
+        /// <returns></returns>
+        public static bool IsSymKeyOpen(SqlConnection sqlConnection)
+        {
+            return LocalStatics.IsSymKeyOpen(sqlConnection);
+        }
+        
+        #endregion
+
+        #region service stuff
+        /// <summary>
+        /// Startet Instanzen von windows services
+        /// </summary>
+        /// <param name="serviceName"></param>
+        /// <param name="error"></param>
+        /// <returns></returns>
+        public static bool StartService(String serviceName, out String error)
+        {
+            return LocalStatics.StartService(serviceName, out error);
+        }
+        #endregion
+
+        #region public ENUMS
+
+        /// <summary>
+        /// Einheitliche Konstanten von zu erstellenden Ordnern
+        /// </summary>
+        public enum FOLDER_ENUM
+        {
+            FPV_UpdatesPPC2013,
+            FPV_UpdatesFPV2013,
+            FPV_Impex2013,
+            FPV_Reports2013,
+            FPV_XSDDefinitions2013,
+            FPV_Images2013,
+            FPV_Backup2013,
+            FPV_Database2013,
+            NorsaVan2013,
+            CYVEFEN_NorsaVan2013,
+            CYVEFEN_NorsaVanTmp2013,
+            CYVEFEN_MigrationPacks2013,
+            CYVEFEN_Zertifikate2013,
+            FPV_DgsVideos
+        }
+
+        /// <summary>
+        /// ENUM für Bundesländer
+        /// </summary>
+        public enum BUNDESLAND
+        {
+            /// <summary>
+            /// UNDEFINIERT is 0 and the rest count up from WIEN = 1, so VORARLBERG is 9. The values
+            /// after WIEN are implicit, so the order must stay.
+            /// </summary>
+            UNDEFINIERT = 0,
+            WIEN = 1,
+            BURGENLAND,
+            NIEDERÖSTERREICH,
+            STEIERMARK,
+            OBERÖSTERREICH,
+            KÄRNTEN,
+            SALZBURG,
+            TIROL,
+            VORARLBERG
+
+        }
+        /// <summary>
+        /// ENUM für FPV-Module
+        /// </summary>
+        public enum MODUL_KATEGORIE
+        {
+            ALL,
+            AM,
+            FL
+        }
+        public static readonly List<int> ExitCodesSuccess = LocalStatics.ExitCodesSuccess;
+
+        public static string GetAnonymizationFromLocalStatics
+        {
+            get { return LocalStatics.GetAnonymizationScript; }
+        }
+
+        /// <summary>
+        /// Returns 1 when currentVersion is lower than compareVersion, -1 when higher, 0 when
+        /// equal, and 2 when either fails to parse. The comparison is numeric per component: "1.2"
+        /// vs "1.10" gives 1. Version.TryParse needs at least two components, so "5" gives 2. A
+        /// missing component ranks below zero, so "1.2" vs "1.2.0" gives 1.
+        /// </summary>
+        public static int CompareVersions(string currentVersion, string compareVersion)
+        {
+            Version cv;
+            Version lv;
+            if (Version.TryParse(currentVersion, out lv) && Version.TryParse(compareVersion, out cv))
+            {
+                if (lv < cv)
+                    return 1;
+                else if (lv > cv)
+                    return -1;
+                else
+                    return 0;
+            }
+
+            return 2;
+        }
+
+        #region string stuff
+        public static string RemoveUnprintableCharacters(string text)
+        {
+            return LocalStatics.RemoveUnprintableCharacters(text);
+        }
+        #endregion
+
+
+        public enum DGSVIDEO_TYP
+        {
+            FRAGE,
+            ANTWORT1,
+            ANTWORT2,
+            ANTWORT3,
+            ANTWORT4
+        }
+
+        public enum WsBackupExitCode
+        {
+            /// <summary>
+            /// Explicit numbers, so reordering the members does not change them.
+            /// </summary>
+            Success = 0,
+            ZipFileSizeInvalid = 1,
+            ZipFailed = 2,
+            BackupFailed = 3,
+            UnknownError = 4,
+            InvalidArguments = 5
+        }
+        #endregion
+
+
+        #region public properties
+
+        public static bool mustReconnect = false;
+        /// <summary>
+        /// True whenever the install-root value is absent or unreadable. The registry is read again
+        /// on every access.
+        /// </summary>
+        public static bool isConnectedOverUNCPath
+        {
+            get
+            {
+
+                // Prüfen ob der Client über UNC-Pfad verbunden ist
+                if (RegKeyWorker.getRegistryKeyValue(RegKeyWorker.REGISTRY_KEYS.REGISTRY_BASE_PATH_FPVServer, RegKeyWorker.REGISTRY_VALUES.FPVServer_INSTALL_ROOT) != null)
+                {
+                    return false;
+                }
+                return true;
+            }
+        }
+
+        #endregion
+
+        #region private fields
+
+        private static string basePath = "C:\\Program Files\\FPV\\";
+        #endregion 
+
+
+        #region public methods
+
+        // Methods
+        /// <summary>
+        /// Gibt den aktuellen Dateipfad unter berücksichtigung des Zeitnamens zurück
+        /// </summary>
+        /// <param name="basePath"></param>
+        /// <returns></returns>
+        public static string getFullBackupFilePath(string basePath)
+        {
+            // Uses local time to the second, so two calls within the same second return the same
+            // path. The name is 14 digits plus ".backup".
+            return Path.Combine(basePath, string.Concat(DateTime.Now.ToString(BACKUP_FILE_NAMEFORMAT), ".backup"));
+        }
+
+        /// <summary>
+        /// Gibt einen Directory - Path für den Ordner im Wizard - Share zurück
+        /// </summary>
+        /// <param name="localFolderName"></param>
+        /// <returns></returns>
+        public static string getDirectoryPathToFolder(string serverName, FOLDER_ENUM localFolderName)
+        {
+            // Without a local install, the folder is reached through the FPVServer2013 share; e.g.
+            // SRV1 and FPV_Backup2013 give \\SRV1\FPVServer2013\FPV_Backup2013\. Otherwise the
+            // install root is joined without a separator, so it must end with a backslash.
+            if (isConnectedOverUNCPath)
+            {
+                return string.Format("\\\\{0}\\FPVServer2013\\{1}\\", serverName, localFolderName.ToString());
+            }
+            else
+            {
+                // Den AktuellenServerpfad aus dem Registry verwenden
+                return string.Format("{0}{1}\\",
+                    RegKeyWorker.getRegistryKeyValue(
+                        RegKeyWorker.REGISTRY_KEYS.REGISTRY_BASE_PATH_FPVServer,
+                        RegKeyWorker.REGISTRY_VALUES.FPVServer_INSTALL_ROOT
+                    ).ToString()
+                    , localFolderName.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Gibt die ermittelte SID für die entsprechende UserName/Domain - Combi zurück
+        /// </summary>
+        /// <returns></returns>
+        public static SecurityIdentifier GetSIDfromUserName(string domain, string user)
+        {
+            try
+            {
+                // "everyone" is matched after trimming and ignoring case, and maps to the
+                // well-known World SID. All other names are resolved through NTAccount.
+                if (user.ToUpper().Trim() == "EVERYONE")
+                    return new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+
+                NTAccount account = new NTAccount(domain, user);
+                return (SecurityIdentifier)account.Translate(typeof(SecurityIdentifier));
+            }
+            catch { }
+
+            // Any failure, including a null user or an unknown account, returns null.
+            return null;
+        }
+
+        public static void grantAccessToDirectoryForUser(List<SecurityIdentifier> sidList, string directory, bool fullAccess)
+        {
+            foreach (SecurityIdentifier sid in sidList)
+            {
+                // Null SIDs, as GetSIDfromUserName returns on failure, are skipped.
+                if (sid != null)
+                {
+                    grantAccessToDirectoryForUser(sid, directory, fullAccess);
+                }
+            }
+        }
+
+        private static void grantAccessToDirectoryForUser(SecurityIdentifier sid, string directory, bool fullAccess)
+        {
+            try
+            {
+                // A missing directory is left alone. All other failures are swallowed, so the
+                // caller gets no feedback.
+                if (!Directory.Exists(directory))
+                {
+                    return;
+                }
+
+                DirectorySecurity directorySecurity = Directory.GetAccessControl(directory);
+
+                bool found = false;
+                // Only the first rule for this SID is examined. A new rule is added unless that
+                // one is an Allow rule with exactly the requested rights.
+                foreach (FileSystemAccessRule accessRule in directorySecurity.GetAccessRules(true, true, typeof(SecurityIdentifier)))
+                {
+                    if (accessRule.IdentityReference == sid)
+                    {
+                        if (accessRule.AccessControlType == AccessControlType.Allow && ((fullAccess && accessRule.FileSystemRights == FileSystemRights.Modify) || (!fullAccess && accessRule.FileSystemRights == (FileSystemRights.ReadAndExecute))))
+                        {
+                            found = true;
+                        }
+                        break;
+                    }
+                }
+
+                if (!found)
+                {
+                    // Inherited by subfolders and files, so the whole tree below the directory
+                    // gets the rights.
+                    directorySecurity.AddAccessRule(new FileSystemAccessRule(sid,
+                    (fullAccess) ? (FileSystemRights.Modify | FileSystemRights.Write) : FileSystemRights.ReadAndExecute,
+                    InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
+
+                    Directory.SetAccessControl(directory, directorySecurity);
+                }
+            }
+            catch { }
+        }
+
+        private static void revokeAccessToDirectoryForUser(SecurityIdentifier sid, string directory)
+        {
+            try
+            {
+                if (!Directory.Exists(directory))
+                {
+                    return;
+                }
+
+                DirectorySecurity directorySecurity = Directory.GetAccessControl(directory);
+                FileSystemAccessRule rule = null;
+
+                foreach (FileSystemAccessRule accessRule in directorySecurity.GetAccessRules(true, true, typeof(SecurityIdentifier)))
+                {
+                    if (accessRule.IdentityReference == sid)
+                    {
+                        rule = accessRule;
+                        break;
+                    }
+                }
+
+                if (rule != null)
+                {
+                    // RemoveAccessRuleAll removes every rule for this SID that has the same
+                    // Allow/Deny type as the first match, not only that one rule.
+                    directorySecurity.RemoveAccessRuleAll(rule);
+                    Directory.SetAccessControl(directory, directorySecurity);
+                }
+            }
+            catch { }
+        }
+
+        #endregion
+
+        #region debuggerstuff
+        [DllImport("kernel32.dll")]
+        private static extern  bool IsDebuggerPresent();
+
+        public static bool isDebuggerAttachedOrPresent()
+        {
+            // Entries are compared with lower-cased ProcessName values, which carry no ".exe", so
+            // list entries must be lower case and have no extension.
+            List<string> debuggerProcesses = getSpecialDataList("DebuggerProcesses");
+            debuggerProcesses.AddRange(getSpecialDataList("CommonDebuggerProcesses"));
+            bool returnValue = false;
+
+            // Managed and native debugger checks come first. The process scan runs only if both
+            // report nothing.
+            returnValue = System.Diagnostics.Debugger.IsAttached || IsDebuggerPresent();
+
+            if (!returnValue)
+            {
+                foreach (var process in System.Diagnostics.Process.GetProcesses())
+                {
+                    // Wrapped per process, because reading a process that has exited can throw;
+                    // such a process is skipped.
+                    try
+                    {
+                        if (debuggerProcesses.Contains(process.ProcessName.ToLower()))
+                        {
+                            returnValue = true;
+                            break;
+                        }
+                    }
+                    catch { }
+                }
+            }
+
+            return returnValue;
+
+        }
+        #endregion
+
+    }
+}
