@@ -52,10 +52,10 @@ namespace DBVerbindungsTest
                 string sST = exc.StackTrace;
                 if (tBPasswort.Text.Length > 0)
                 {
-                    // Replaces the text Passwort='<entered password>' with *** before showing or
+                    // Replaces the text Password='<entered password>' with *** before showing or
                     // logging; skipped when no password is entered.
-                    s = exc.Message.Replace(newValue: "***", oldValue: "Passwort='" + tBPasswort.Text + "'");
-                    sST = exc.StackTrace.Replace(newValue: "***", oldValue: "Passwort='" + tBPasswort.Text + "'");
+                    s = exc.Message.Replace(newValue: "***", oldValue: "Password='" + tBPasswort.Text + "'");
+                    sST = exc.StackTrace.Replace(newValue: "***", oldValue: "Password='" + tBPasswort.Text + "'");
                 }
                 string sFehler = "FEHLER JETZT" + Environment.NewLine + Environment.NewLine + s + Environment.NewLine + Environment.NewLine + "StackTrace: " + sST;
                 try
@@ -93,11 +93,11 @@ namespace DBVerbindungsTest
                 // reads the password box.
                 if (bMitPasswort)
                 {
-                    return string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password='{3}';Pooling=True", tBSERVERNAME.Text, tBSQLSERVERINSTANZ.Text, tBUserName.Text, tBDatenbank.Text, string.IsNullOrEmpty(tBPasswort.Text) ? GlobalStatics.getSpecialData("SPECIAL_DATA_KEY") : tBPasswort.Text, tBWeitere.Text);
+                    return string.Format("Data Source={0}\\{1};Initial Catalog={3};User ID={2};Password='{4}';Pooling=True;{5}", tBSERVERNAME.Text, tBSQLSERVERINSTANZ.Text, tBUserName.Text, tBDatenbank.Text, string.IsNullOrEmpty(tBPasswort.Text) ? GlobalStatics.getSpecialData("SPECIAL_DATA_KEY") : tBPasswort.Text, tBWeitere.Text);
                 }
                 else
                 {
-                    return string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password='{3}';Pooling=True", tBSERVERNAME.Text, tBSQLSERVERINSTANZ.Text, tBUserName.Text, tBDatenbank.Text, "Passwort", tBWeitere.Text);
+                    return string.Format("Data Source={0}\\{1};Initial Catalog={3};User ID={2};Password='{4}';Pooling=True;{5}", tBSERVERNAME.Text, tBSQLSERVERINSTANZ.Text, tBUserName.Text, tBDatenbank.Text, "Passwort", tBWeitere.Text);
                 }
             }
             catch

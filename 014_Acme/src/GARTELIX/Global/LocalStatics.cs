@@ -29,6 +29,18 @@ namespace GARTELIX.Global
         /// MSI ERROR_SUCCESS_REBOOT_REQUIRED (3010)
         /// </summary>
         public static readonly List<int> ExitCodesSuccess = new List<int> { 0, 1641, 3010 };
+
+        /// <summary>
+        /// Values of the SQL Server database. Database is the schema version ("major.minor" of
+        /// schemainfo) that the programs accept.
+        /// </summary>
+        public abstract class MsSql
+        {
+            public abstract class ConnectionStringValues
+            {
+                public static readonly string Database = "30.3";
+            }
+        }
         #endregion
 
         #region " Special names "

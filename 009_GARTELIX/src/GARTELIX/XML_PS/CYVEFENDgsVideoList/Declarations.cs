@@ -20,7 +20,6 @@ namespace GARTELIX.XML_PS.CYVEFENExamResultList {
         public const string SchemaVersion = "";
     }
     
-    public delegate void DepthFirstTraversalDelegate(object instance, System.Object parent, System.Object context);
 }
 
 namespace GARTELIX.XML_PS.CYVEFENLogList {

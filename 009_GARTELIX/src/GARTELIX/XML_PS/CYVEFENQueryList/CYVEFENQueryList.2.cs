@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Xml.Schema;
 using System.ComponentModel;
+using FrageTexte = GARTELIX.XML_FV.CYVEFENChangedQueryList.FrageTexte;
 namespace GARTELIX.XML_PS.CYVEFENQueryList {
 
     
