@@ -218,10 +218,10 @@ namespace GARTELIX.Global
         /// <returns></returns>
         public static String getDefaultTemplate_GARTELIX(String hostname, String param1)
         {
-            // Same layout as GetDefaultTemplate_sa. Here the instance is always
-            // SQLEXPRESSINSTANCE_NAME and the fifth field comes from SPECIAL_BM_USERPW.
+            // A connection string to host\SQLEXPRESSINSTANCE_NAME: the database, the program's
+            // login and its password (param1 where given).
             return String.Format(
-                @"\\{0}\{1}|\\{0}\{1}|sa|{2}|{3}|{4}"
+                @"Data Source={0}\{1};Initial Catalog={2};User ID={3};Password='{4}'"
                 , new Object[]
                 { 
                     hostname,

@@ -221,6 +221,19 @@ namespace GARTELIX.Global
                     list.Add("GARTELIX_History_StoredProcs");
                     list.Add("VIT_XAPI_App_StoredProcs");
                     break;
+                // The FPV database and the programs' SQL login (getDefaultTemplate_GARTELIX,
+                // DBVerbindungsTest).
+                case "DBConst.SPECIAL_DATA_DB_BACKUPFILENAME":
+                    list.Add("FPV");
+                    break;
+                case "DBConst.SPECIAL_BM_USERPW":
+                case "chjsiuhksjidp":
+                    list.Add("fpvuser");
+                    break;
+                case "DBConst.USER_PWD":
+                case "SPECIAL_DATA_KEY":
+                    list.Add("Fpv-Pass1");
+                    break;
                 case "LogsLocation":
                     list.Add("Logs");
                     list.Add("Cache");
