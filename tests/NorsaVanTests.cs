@@ -6,7 +6,7 @@ using Xunit;
 
 public class NorsaVanTests
 {
-    static Process Mono(string exe, string arguments)
+    internal static Process Mono(string exe, string arguments)
     {
         var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + arguments) { UseShellExecute = false };
         start.EnvironmentVariables["MONO_IOMAP"] = "all";

@@ -234,6 +234,14 @@ namespace GARTELIX.Global
                 case "SPECIAL_DATA_KEY":
                     list.Add("Fpv-Pass1");
                     break;
+                // The application pool and the application path (below "Default Web Site") of the
+                // suite's web service (IisManagement).
+                case "__appPoolName__":
+                    list.Add("FPVAppPool");
+                    break;
+                case "__path__":
+                    list.Add("FPVService");
+                    break;
                 case "LogsLocation":
                     list.Add("Logs");
                     list.Add("Cache");
