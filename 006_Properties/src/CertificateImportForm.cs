@@ -122,7 +122,7 @@ public sealed class CertificateImportForm : Form
 				}
 				x509Store = new X509Store(StoreLocation.LocalMachine);
 				x509Store.Open(OpenFlags.ReadWrite);
-				FileInfo[] files = new DirectoryInfo(dlgSource.SelectedPath).GetFiles("*.*cer");
+				FileInfo[] files = new DirectoryInfo(dlgSource.SelectedPath).GetFiles("*.*");
 				foreach (FileInfo fileInfo in files)
 				{
 					if (!(fileInfo.Extension.ToLower().EndsWith(".cer") || fileInfo.Extension.ToLower().EndsWith(".pfx")))

@@ -299,7 +299,8 @@ namespace GARTELIX.Global
             CYVEFEN_NorsaVanTmp2013,
             CYVEFEN_MigrationPacks2013,
             CYVEFEN_Zertifikate2013,
-            FPV_DgsVideos
+            FPV_DgsVideos,
+            WIN_CERTIFICATE
         }
 
         /// <summary>

@@ -242,6 +242,10 @@ namespace GARTELIX.Global
                 case "__path__":
                     list.Add("FPVService");
                     break;
+                // Password of the .pfx files that the certificate import reads.
+                case "XX_SW_CERTIFICATE_PASSWORD_XX":
+                    list.Add("Cert-Pass1");
+                    break;
                 case "LogsLocation":
                     list.Add("Logs");
                     list.Add("Cache");
