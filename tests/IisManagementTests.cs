@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -16,9 +15,7 @@ public class IisManagementTests
                 new XElement("application", new XAttribute("path", application), new XAttribute("applicationPool", "DefaultAppPool")))))).Save(config);
         string logFile = Path.Combine(Path.GetTempPath(), "IISManager_Log_" + DateTime.Now.ToString("dd_MM_yyyy") + ".log");
         File.Delete(logFile);
-        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IisManagement.exe") + "\"") { UseShellExecute = false };
-        start.EnvironmentVariables["IIS_STANDIN_CONFIG"] = config;
-        var process = Process.Start(start);
+        var process = NorsaVanTests.Mono("IisManagement.exe", "", "IIS_STANDIN_CONFIG", config);
         Assert.True(process.WaitForExit(60000));
         after = XDocument.Load(config);
         log = File.ReadAllText(logFile);

@@ -6,10 +6,11 @@ using Xunit;
 
 public class NorsaVanTests
 {
-    internal static Process Mono(string exe, string arguments)
+    /// <summary>Starts one of the suite's programs (from the test's folder) under Mono.</summary>
+    internal static Process Mono(string exe, string arguments, string variable = "MONO_IOMAP", string value = "all")
     {
         var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + arguments) { UseShellExecute = false };
-        start.EnvironmentVariables["MONO_IOMAP"] = "all";
+        start.EnvironmentVariables[variable] = value;
         return Process.Start(start);
     }
 
