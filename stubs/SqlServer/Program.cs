@@ -55,7 +55,6 @@ namespace SqlServerStandIn
         public void Drop(string database)
         {
             if (!Exists(database)) throw new SqlError(3701, "Cannot drop the database '" + database + "', because it does not exist or you do not have permission.");
-            SqliteConnection.ClearAllPools();
             File.Delete(PathOf(database));
         }
 

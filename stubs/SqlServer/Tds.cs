@@ -276,7 +276,12 @@ namespace SqlServerStandIn
                         for (int i = 0; i < Length; i++) w.Byte((byte)(n >> (8 * i)));
                         break;
                     }
-                case 0x68: w.Byte((byte)(Convert.ToBoolean(value is string ? (object)(value.ToString() != "0" && value.ToString().ToLowerInvariant() != "false") : value, inv) ? 1 : 0)); break;
+                case 0x68:
+                    {
+                        bool bit = value is string text ? text != "0" && !text.Equals("false", StringComparison.OrdinalIgnoreCase) : Convert.ToBoolean(value, inv);
+                        w.Byte((byte)(bit ? 1 : 0));
+                        break;
+                    }
                 case 0x6D:
                     if (Length == 4) w.Int(BitConverter.SingleToInt32Bits(Convert.ToSingle(value, inv)));
                     else w.Long(BitConverter.DoubleToInt64Bits(Convert.ToDouble(value, inv)));
