@@ -36,13 +36,18 @@ namespace GARTELIX.Global
 
         public const string SYSPARAM_PRV_KENNUNG = "PRV";
         /// <summary>
+        /// VariableName of the largest database size in MB (Sync_Globals_Settings_Sicherung).
+        /// </summary>
+        public const string SYSPARAM_maximum_database_size_in_MB = "maximum_database_size_in_MB";
+        /// <summary>
         /// Enum zur Unterscheidung zw. den enthaltenen SYSPARAM - Werten
         /// </summary>
         public enum SYSPARAM_TEILSYSTEME
         {
             PRV,
             PPC,
-            DB
+            DB,
+            undefiniertes_Teilsystem
         }
 
         /// <summary>
@@ -300,7 +305,9 @@ namespace GARTELIX.Global
             CYVEFEN_MigrationPacks2013,
             CYVEFEN_Zertifikate2013,
             FPV_DgsVideos,
-            WIN_CERTIFICATE
+            WIN_CERTIFICATE,
+            Data,
+            Backup
         }
 
         /// <summary>

@@ -100,12 +100,12 @@ public sealed partial class BackupRestoreForm : Form
 		else if (this.cmdlineParameters[RESOURCES.COMMANDLINE_BACKUP] != null)
 		{
 			commandLineMode = true;
-			this.backgroundWorkerCmdlineRecovery.RunWorkerAsync();
+			this.backgroundWorkerCmdlineBackup.RunWorkerAsync();
 			this.Refresh();
 		}
 		else if (this.cmdlineParameters[RESOURCES.COMMANDLINE_RECOVERY] != null)
 		{
-			this.backgroundWorkerCmdlineBackup.RunWorkerAsync();
+			this.backgroundWorkerCmdlineRecovery.RunWorkerAsync();
 			this.Refresh();
 		}
 		else if (this.cmdlineParameters[RESOURCES.AUTOMODE_BACKUP_SCHEDULED] != null)
@@ -170,9 +170,9 @@ public sealed partial class BackupRestoreForm : Form
 			// failing names take about 12 seconds. This also runs from txtPassword_TextChanged on
 			// every keystroke.
 			bool bConnected = false;
-			string sqlConnString = "Data Source={0}; User Id={1}; Password={2}; Connect Timeout=3; Min Pool Size = 1;";
+			string sqlConnString = "Data Source={0}; User Id={2}; Password={3}; Connect Timeout=3; Min Pool Size = 1;";
 
-			string[] ServerName = GlobalStatics.getSpecialDataList("ServerName");
+			string[] ServerName = GlobalStatics.getSpecialDataList("ServerName").ToArray();
 			foreach (string serverName in ServerName)
 			{
 				// strUserName keeps the name that connected. If none connected, the single
@@ -405,15 +405,15 @@ public sealed partial class BackupRestoreForm : Form
 			writeBackupRecoveryLog("Begin the operation ...");
 			backup.PercentComplete += new PercentCompleteEventHandler(backupOfRestoreProgress);
 			RecoveryReturnCode success = backup.RestoreFromFile(username, false, this.sqlserverUserName, this.strUserName, strUserPassword, GlobalStatics.getSpecialData("UserName"), GlobalStatics.getSpecialData("UserPassword"), destFilePath, destDBPath, true, this.strSQLUserName, true, this.strSQLUserName, this.strSQLPassword);
-			// Failure throws, so the outer catch logs it and the method returns false. With
-			// SuccessWithWarning the restore continues, and WarnMessage is passed to the caller
+			// Error throws, so the outer catch logs it and the method returns false. With
+			// Warn the restore continues, and WarnMessage is passed to the caller
 			// through backupRecoveryMessage.
-			if (success == RecoveryReturnCode.Failure)
+			if (success == RecoveryReturnCode.Error)
 			{
 				writeBackupRecoveryLog(backup.LastExceptions);
 				throw new Exception(RESOURCES.ERROR_FILE_RESTORE);
 			}
-			else if (success == RecoveryReturnCode.SuccessWithWarning)
+			else if (success == RecoveryReturnCode.Warn)
 			{
 				writeBackupRecoveryLog(RESOURCES.WARNING + backup.WarnMessage);
 			}

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server (a plain stand-in, not the product; see the README): a small TDS server
 // on 127.0.0.1 that keeps one SQLite file per database, with an SQL Browser (SSRP) reply so that
-// 127.0.0.1\SQLEXPRESS resolves.
+// 127.0.0.1\SQLEXPRESS resolves. Logins live in master's sql_logins table (sys.sql_logins).
 //   dotnet SqlServer.dll [--port 14330] [--browser-port 1434] [--instance SQLEXPRESS]
 //                        [--data DIR] [--schema FILE] [--login NAME=PASSWORD]... [--database NAME]...
 using System;
@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using Microsoft.Data.Sqlite;
@@ -27,7 +28,12 @@ namespace SqlServerStandIn
 
         public SqliteConnection Open(string database, SqliteOpenMode mode = SqliteOpenMode.ReadWrite)
         {
-            var connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = PathOf(database), Mode = mode, Pooling = false }.ToString());
+            return OpenFile(PathOf(database), mode);
+        }
+
+        static SqliteConnection OpenFile(string path, SqliteOpenMode mode)
+        {
+            var connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Mode = mode, Pooling = false }.ToString());
             connection.Open();
             connection.CreateFunction("NEWID", () => Guid.NewGuid().ToString().ToUpperInvariant());
             return connection;
@@ -58,26 +64,86 @@ namespace SqlServerStandIn
             File.Delete(PathOf(database));
         }
 
-        public void SetLogin(string name, string password)
+        /// <summary>BACKUP DATABASE ... TO DISK: the backup file is a copy of the database's SQLite file.</summary>
+        public void Backup(string database, string file)
+        {
+            if (!Exists(database)) throw new SqlError(911, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
+            lock (sync)
+            {
+                File.Delete(file);
+                using (var source = Open(database))
+                using (var target = OpenFile(file, SqliteOpenMode.ReadWriteCreate))
+                    source.BackupDatabase(target);
+            }
+        }
+
+        /// <summary>RESTORE DATABASE ... FROM DISK: the database becomes the copy in the backup file.</summary>
+        public void Restore(string database, string file)
+        {
+            if (!File.Exists(file)) throw new SqlError(3201, "Cannot open backup device '" + file + "'. Operating system error 2(The system cannot find the file specified.).");
+            var header = new byte[16];
+            using (var stream = File.OpenRead(file)) stream.Read(header, 0, header.Length);
+            if (Encoding.ASCII.GetString(header) != "SQLite format 3\0")
+                throw new SqlError(3241, "The media family on device '" + file + "' is incorrectly formed. SQL Server cannot process this media family.");
+            lock (sync)
+            {
+                using (var source = OpenFile(file, SqliteOpenMode.ReadOnly))
+                using (var target = Open(database, SqliteOpenMode.ReadWriteCreate))
+                    source.BackupDatabase(target);
+            }
+        }
+
+        static string Hash(string password)
+        {
+            return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(password)));
+        }
+
+        int Logins(string sql, string name, string password = null, bool? disabled = null)
         {
             using (var master = Open("master"))
             using (var command = master.CreateCommand())
             {
-                command.CommandText = "INSERT OR REPLACE INTO logins(name, password) VALUES (lower(@name), @password)";
+                command.CommandText = sql;
                 command.Parameters.AddWithValue("@name", name);
-                command.Parameters.AddWithValue("@password", password);
-                command.ExecuteNonQuery();
+                command.Parameters.AddWithValue("@hash", password == null ? DBNull.Value : Hash(password));
+                command.Parameters.AddWithValue("@disabled", disabled == null ? DBNull.Value : disabled.Value);
+                return command.ExecuteNonQuery();
             }
         }
 
+        public void SetLogin(string name, string password)
+        {
+            Logins("INSERT OR REPLACE INTO sql_logins(name, password_hash, is_disabled) VALUES (lower(@name), @hash, 0)", name, password);
+        }
+
+        public void CreateLogin(string name, string password)
+        {
+            if (Logins("INSERT OR IGNORE INTO sql_logins(name, password_hash, is_disabled) VALUES (lower(@name), @hash, 0)", name, password) == 0)
+                throw new SqlError(15025, "The server principal '" + name + "' already exists.");
+        }
+
+        /// <summary>ALTER LOGIN: a new password, ENABLE or DISABLE (null leaves that part as it is).</summary>
+        public void AlterLogin(string name, string password, bool? disabled)
+        {
+            if (Logins("UPDATE sql_logins SET password_hash = coalesce(@hash, password_hash), is_disabled = coalesce(@disabled, is_disabled) WHERE name = lower(@name)", name, password, disabled) == 0)
+                throw new SqlError(15151, "Cannot alter the login '" + name + "', because it does not exist or you do not have permission.");
+        }
+
+        public void DropLogin(string name)
+        {
+            if (Logins("DELETE FROM sql_logins WHERE name = lower(@name)", name) == 0)
+                throw new SqlError(15151, "Cannot drop the login '" + name + "', because it does not exist or you do not have permission.");
+        }
+
+        /// <summary>True for an enabled login with that password.</summary>
         public bool CheckLogin(string name, string password)
         {
             using (var master = Open("master"))
             using (var command = master.CreateCommand())
             {
-                command.CommandText = "SELECT password FROM logins WHERE name = lower(@name)";
+                command.CommandText = "SELECT password_hash FROM sql_logins WHERE name = lower(@name) AND is_disabled = 0";
                 command.Parameters.AddWithValue("@name", name);
-                return password == command.ExecuteScalar() as string;
+                return Hash(password) == command.ExecuteScalar() as string;
             }
         }
     }
@@ -112,7 +178,7 @@ namespace SqlServerStandIn
             using (var master = server.Open("master"))
             using (var command = master.CreateCommand())
             {
-                command.CommandText = "CREATE TABLE IF NOT EXISTS logins(name TEXT PRIMARY KEY, password TEXT)";
+                command.CommandText = "CREATE TABLE IF NOT EXISTS sql_logins(name TEXT PRIMARY KEY, password_hash TEXT, is_disabled BIT NOT NULL DEFAULT 0)";
                 command.ExecuteNonQuery();
             }
             foreach (string login in logins)

@@ -283,7 +283,22 @@ namespace SqlServerStandIn
             else if ((m = Regex.Match(statement, @"^DROP\s+DATABASE\s+(\S+)", I)).Success)
                 server.Drop(Name(m.Groups[1].Value));
             else if ((m = Regex.Match(statement, @"^CREATE\s+LOGIN\s+(\S+)\s+WITH\s+PASSWORD\s*=\s*N?'((?:[^']|'')*)'", I)).Success)
-                server.SetLogin(Name(m.Groups[1].Value), m.Groups[2].Value.Replace("''", "'"));
+                server.CreateLogin(Name(m.Groups[1].Value), m.Groups[2].Value.Replace("''", "'"));
+            else if ((m = Regex.Match(statement, @"^ALTER\s+LOGIN\s+(\S+)\s+(?:(ENABLE|DISABLE)|WITH\s+PASSWORD\s*=\s*N?'((?:[^']|'')*)')", I)).Success)
+                server.AlterLogin(Name(m.Groups[1].Value), m.Groups[3].Success ? m.Groups[3].Value.Replace("''", "'") : null,
+                    m.Groups[2].Success ? m.Groups[2].Value.Equals("DISABLE", StringComparison.OrdinalIgnoreCase) : (bool?)null);
+            else if ((m = Regex.Match(statement, @"^DROP\s+LOGIN\s+(\S+)", I)).Success)
+                server.DropLogin(Name(m.Groups[1].Value));
+            else if ((m = Regex.Match(statement, @"^ALTER\s+SERVER\s+ROLE\s+\S+\s+ADD\s+MEMBER\s+(\S+)", I)).Success)
+                server.AlterLogin(Name(m.Groups[1].Value), null, null); // roles are not kept: every login may do everything
+            else if ((m = Regex.Match(statement, @"^(BACKUP|RESTORE)\s+DATABASE\s+(\S+)\s+(?:TO|FROM)\s+DISK\s*=\s*N?'((?:[^']|'')*)'", I)).Success)
+            {
+                string name = Name(m.Groups[2].Value), file = m.Groups[3].Value.Replace("''", "'");
+                if (m.Groups[1].Value.Equals("BACKUP", StringComparison.OrdinalIgnoreCase)) server.Backup(name, file);
+                else server.Restore(name, file);
+            }
+            else if (Regex.IsMatch(statement, @"^DBCC\s+SHRINK(FILE|DATABASE)\b", I))
+                NonQuery("VACUUM");
             else if (Regex.IsMatch(statement, @"^OPEN\s+SYMMETRIC\s+KEY\b", I))
                 symmetricKeyOpen = true;
             else if (Regex.IsMatch(statement, @"^CLOSE\s+(ALL\s+)?SYMMETRIC\s+KEYS?\b", I))

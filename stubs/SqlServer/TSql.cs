@@ -157,7 +157,7 @@ namespace SqlServerStandIn
 
         static string RewriteCode(string code)
         {
-            code = Regex.Replace(code, @"\bdbo\s*\.\s*", "", I);
+            code = Regex.Replace(code, @"\b(dbo|sys)\s*\.\s*", "", I);
             foreach (var (regex, replacement) in CodeRules)
                 code = regex.Replace(code, replacement);
             // T-SQL variable names ignore case; SQLite's parameter names do not.

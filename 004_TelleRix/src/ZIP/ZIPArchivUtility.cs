@@ -219,7 +219,7 @@ namespace TelleRix.ZIP {
 
                 fsNewOUT = new FileStream(destinationFilePath, FileMode.Create, FileAccess.ReadWrite);
 				bool success = false;
-                using (ZipFile zFile = ZipFile.Read(AESEncryptor.Decrypt(File.ReadAllBytes(zipFile))))
+                using (ZipFile zFile = ZipFile.Read(new MemoryStream(AESEncryptor.Decrypt(File.ReadAllBytes(zipFile)))))
                 {
                     zFile.CaseSensitiveRetrieval = false;
 					{
@@ -266,7 +266,7 @@ namespace TelleRix.ZIP {
         public static byte[] getFileContentAsByteArray(byte[] btinternalZip, string fileNameInZip) {
             try {
 				btinternalZip = AESEncryptor.Decrypt(btinternalZip);
-                using (ZipFile zFile = ZipFile.Read(btinternalZip)) {
+                using (ZipFile zFile = ZipFile.Read(new MemoryStream(btinternalZip))) {
                     MemoryStream msOut = new MemoryStream();
 					zFile.CaseSensitiveRetrieval = false;
 
@@ -350,7 +350,7 @@ namespace TelleRix.ZIP {
                         }
 					}
 
-                    using (ZipFile zFile = ZipFile.Read(AESEncryptor.Decrypt(File.ReadAllBytes(sourceZipFilePath)))) {
+                    using (ZipFile zFile = ZipFile.Read(new MemoryStream(AESEncryptor.Decrypt(File.ReadAllBytes(sourceZipFilePath))))) {
 						if (!string.IsNullOrEmpty(password))
 							zFile.Password = password;
 

@@ -246,6 +246,40 @@ namespace GARTELIX.Global
                 case "XX_SW_CERTIFICATE_PASSWORD_XX":
                     list.Add("Cert-Pass1");
                     break;
+                // The backup program (GARTELIXBackupRecovery): the admin login, whose password
+                // is one of the "ServerName" entries; the database and its file names; the
+                // programs' login; the name of the backup inside the zip; and the AES key (16
+                // characters), password and salt of the backup file.
+                case "AdminSQL":
+                    list.Add("fpvadmin");
+                    break;
+                case "SAPwd":
+                    list.Add("FPV");
+                    break;
+                case "UserName":
+                    list.Add("FPV.mdf");
+                    break;
+                case "UserPassword":
+                    list.Add("FPV_log.ldf");
+                    break;
+                case "ZenbevikSQL":
+                    list.Add("fpvuser");
+                    break;
+                case "ZenbevikSQLPwd":
+                    list.Add("Fpv-Pass1");
+                    break;
+                case "BackupFile":
+                    list.Add("FPV.bak");
+                    break;
+                case "usr":
+                    list.Add("Backup-Key-0001!");
+                    break;
+                case "pwd":
+                    list.Add("Backup-Pass1");
+                    break;
+                case "srv":
+                    list.Add("Backup-Salt1");
+                    break;
                 case "LogsLocation":
                     list.Add("Logs");
                     list.Add("Cache");
@@ -257,6 +291,21 @@ namespace GARTELIX.Global
             return list;
         }
         #endregion
+
+        /// <summary>
+        /// The app_cfg key (CFG_Key) whose CFG_Value holds the database's version.
+        /// </summary>
+        public static readonly string DBVersionCFGKey = "DBVersion";
+
+        /// <summary>
+        /// Brings a database of previousVersion up to currentVersion. The schema declares its
+        /// foreign keys with its tables, so a restored older database only needs its version
+        /// raised.
+        /// </summary>
+        public static string GetRecreateMissingFKs
+        {
+            get { return "UPDATE [app_cfg] SET [CFG_Value] = '" + currentVersion + "' WHERE [CFG_Key] = '" + DBVersionCFGKey + "'"; }
+        }
 
         #region " Regular expressions "
         /// <summary>
