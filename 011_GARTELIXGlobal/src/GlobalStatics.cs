@@ -47,7 +47,12 @@ namespace GARTELIX.Global
             PRV,
             PPC,
             DB,
-            undefiniertes_Teilsystem
+            undefiniertes_Teilsystem,
+            AM,
+            Alle,
+            COMMON,
+            ASSIST,
+            GENERAL
         }
 
         /// <summary>
@@ -99,7 +104,30 @@ namespace GARTELIX.Global
             Dgs_Pruefung_moeglich,
             Dgs_Pruefung_ist_aktiv,
             CERTIFICATE_Thumbprint,
-            MinPPCVersion
+            MinPPCVersion,
+            CERTSERIAL,
+            EMRCAROOTSERIAL,
+            CERTIFICATE_SUBJECT,
+            BUNDESAMTCODE,
+            LIZENZNUMMER,
+            FRAGENSTAND_NEU,
+            SYSPARAM_DB_VERSION,
+            SYSTEMPARAM_SERIENNUMMER,
+            SYSTEMPARAM_PRUEFUNGSMODUS,
+            SYSTEMPARAM_AUFSICHTSPERSON,
+            SYSTEMPARAM_AUFSICHTSPERSON_AUTHTYPE,
+            SYSTEMPARAM_AUFSICHTSPERSON_CODE,
+            SYSTEMPARAM_EID_IN_FE_AKTIV,
+            AUFSICHTSPERSON_HOST,
+            AUFSICHTSPERSON_FPVBENUTZERID,
+            AUFSICHTSPERSON_ANMELDUNG_TIMESTAMP,
+            AUFSICHTSPERSONCODE,
+            AUFSICHTSPERSON_CLIENTNAME,
+            AUFSICHTSPERSON_NAME,
+            AUFSICHTSPERSON_USERID,
+            LOGINZEITPUNKT,
+            LOGINORT_BUNDESNAME,
+            PRUEFUNGSMODUS
         };
 
         /// <summary>
@@ -166,7 +194,7 @@ namespace GARTELIX.Global
         /// </summary>
         /// <param name="data_obj"></param>
         /// <returns></returns>
-        public static bool validateValue_ForSpecialDataArray(String data_obj, String validationValue, int maxCompatibilityIndex)
+        public static bool validateValue_ForSpecialDataArray(String data_obj, String validationValue, int maxCompatibilityIndex = -1)
         {
             // Any exception while reading or comparing the list yields false.
             try
@@ -221,7 +249,7 @@ namespace GARTELIX.Global
         /// Liefert das generierte "Standard" ConnectionString Template für GARTELIX - Benutzer
         /// </summary>
         /// <returns></returns>
-        public static String getDefaultTemplate_GARTELIX(String hostname, String param1)
+        public static String getDefaultTemplate_GARTELIX(String hostname, String param1 = null)
         {
             // A connection string to host\SQLEXPRESSINSTANCE_NAME: the database, the program's
             // login and its password (param1 where given).
@@ -307,7 +335,23 @@ namespace GARTELIX.Global
             FPV_DgsVideos,
             WIN_CERTIFICATE,
             Data,
-            Backup
+            Backup,
+            TEMP,
+            TEMP2,
+            SESSIONTEMP,
+            MIGRATIONS,
+            XSD,
+            IMAGES,
+            DGSVIDEO,
+            IMPEX,
+            REPORT_CMD,
+            BACKUPDATENBANK,
+            USER_BACKUP_FOLDER,
+            DOWNLOADS_AMD,
+            DOWNLOADS_FPV,
+            DOWNLOADS_ZERTIFIKAT,
+            DB_SETUP_TEMP_FOLDER_OF_INSTALLER,
+            SETUP_DATASRC_FOLDER
         }
 
         /// <summary>
@@ -338,7 +382,8 @@ namespace GARTELIX.Global
         {
             ALL,
             AM,
-            FL
+            FL,
+            NORMALPRUEFUNG
         }
         public static readonly List<int> ExitCodesSuccess = LocalStatics.ExitCodesSuccess;
 
@@ -397,7 +442,14 @@ namespace GARTELIX.Global
             ZipFailed = 2,
             BackupFailed = 3,
             UnknownError = 4,
-            InvalidArguments = 5
+            InvalidArguments = 5,
+            // The exit codes of the web service's backup program.
+            SUCCESS = Success,
+            ERROR_INVALID_PARAM = InvalidArguments,
+            ERROR_SQL_COMMAND = BackupFailed,
+            ERROR_FILE_EXIST = 6,
+            ERROR_INSUFFICIENT_DISKSPACE = 7,
+            ERROR_INSUFFICIENT_MEMORY = 8
         }
         #endregion
 
@@ -580,6 +632,99 @@ namespace GARTELIX.Global
             catch { }
         }
 
+        #endregion
+
+        #region web service and business constants
+        public const int Miliseconds4Seconds = 1000;
+        /// <summary>The database the web service's backup program saves.</summary>
+        public static readonly string RAWDBNAME = LocalStatics.GetSpecialData("DBConst.SPECIAL_DATA_DB_BACKUPFILENAME");
+        /// <summary>The backup program beside the web service's assembly, and the process name of the database update.</summary>
+        public const string WSBACKUP_EXECUTABLE_NAME = "WsBackup.exe";
+        public const string UPDATE_FSODB_EXECUTABLE_FILENAME = "UpdateFSODB";
+        public const string XSDFile_FPV_CYVEFENExamResult = "CYVEFENExamResult.xsd";
+        public const string XSDFile_FPV_CYVEFENExamQuery = "CYVEFENExamQuery.xsd";
+        public const string FILENAME_FPV_EXAMQUERY_IN_ZIP = "ExamQuery.xml";
+        /// <summary>Between a question's id and its version in a serial.</summary>
+        public const string SERIAL_DELIMITER = "_";
+        public const string DATE_FORMAT_SYSTEM_GLOBAL_FRAGENSTAND = "yyyy-MM-dd";
+        public const string PARAM_PTHEORIEKLASSE_NAME_DGS = "dgs";
+        public const string GENERAL_NO_CALLABLE_USERROLE = "GENERAL_NO_CALLABLE_USERROLE";
+        public static string GlobalStaticsAssemblyVersion
+        {
+            get { return typeof(GlobalStatics).Assembly.GetName().Version.ToString(); }
+        }
+
+        /// <summary>Deactivates the selected language (parameter STR_ID_SELECTED_SPRACHE).</summary>
+        public const string STR_ID_SELECTED_SPRACHE = "@idSelectedSprache";
+        public const string PRUEFUNGS_THEORIE_SPRACHE_DEAKTIVIEREN = "UPDATE Sprachen SET Aktiv = 0 WHERE ID = @idSelectedSprache";
+        /// <summary>The exam model's name of an exam (parameter @PTheorie_ID).</summary>
+        public const string GET_PRUEFUNGSMODELLNAME_BY_PRUEFUNG_ID = "SELECT pm.Bezeichnung FROM Pruefung_Theorie pt JOIN Pruefungsmodell pm ON pm.ID = pt.Pruefungsmodell_ID WHERE pt.PTheorie_ID = @PTheorie_ID";
+
+        // Column names: questions (Frage), question texts (Fragetexte), follow-up links, answers,
+        // files and candidates (Kandidat, Personenstammdaten).
+        public const string STR_FRAGE_FRAGE_ID = "Frage_ID";
+        public const string STR_VERSION_INSIDE_FRAGE = "Frage_version";
+        public const string STR_VERSION = "Version";
+        public const string STR_BEZEICHNUNG_FRAGE = "Bezeichnung";
+        public const string STR_SERIENNUMMER_FRAGE = "Seriennummer";
+        public const string STR_THEMEN_ID = "Thema_id";
+        public const string STR_ZIVIL_FRAGE = "Zivil";
+        public const string STR_RICHTIG1_FRAGE = "Richtig1";
+        public const string STR_RICHTIG2_FRAGE = "Richtig2";
+        public const string STR_RICHTIG3_FRAGE = "Richtig3";
+        public const string STR_RICHTIG4_FRAGE = "Richtig4";
+        public const string STR_ACTIVE_FRAGE = "Aktiv";
+        public const string STR_SCH_KLASSE_ID = "inSchwierigkeitsklassen";
+        public const string STR_BILDKLEIN_ID_FRAGE = "BildKlein_ID";
+        public const string STR_BILDKLEIN_ANIMATION_ID_FRAGE = "BildKleinAnimation_ID";
+        public const string STR_BILDGROSS_ID_FRAGE = "BildGross_ID";
+        public const string STR_BILDGROSS_ANIMATION_ID_FRAGE = "BildGrossAnimation_ID";
+        public const string STR_VIDEO_ID_FRAGE = "Video_ID";
+        public const string STR_VIDEO_ID_FRAGE_DGS = "DgsVideo_ID";
+        public const string STR_FRAGE1_ID_VERKNUEPFUNG_ZF = "Frage1_ID";
+        public const string STR_VERSION1_FRAGE_VERKNUEPFUNG_ZF = "Frage1_Version";
+        public const string STR_FRAGE2_ID_VERKNUEPFUNG_ZF = "Frage2_ID";
+        public const string STR_FILETABLE_ORIGINAL_FILENAME = "OriginalFilename";
+        public const string STR_AFORMELNR_ANTWORT = "AFormelNr";
+        public const string STR_BRUTTO_BEI_RICHTIG_ANTWORT = "BruttoBeiRichtig";
+        public const string STR_NETTO_BEI_RICHTIG_ANTWORT = "NettoBeiRichtig";
+        public const string STR_ZWEI_RICHTIG_ANTWORT = "ZweiRichtig";
+        public const string STR_FRAGE_SPRACHE_ID_FRAGETEXTE = "FrageSprache_ID";
+        public const string STR_FRAGETEXT_FRAGESPRACHE = "Fragetext";
+        public const string STR_ANTWORTTEXT1_FRAGESPRACHE = "Antworttext1";
+        public const string STR_ANTWORTTEXT2_FRAGESPRACHE = "Antworttext2";
+        public const string STR_ANTWORTTEXT3_FRAGESPRACHE = "Antworttext3";
+        public const string STR_ANTWORTTEXT4_FRAGESPRACHE = "Antworttext4";
+        public const string STR_FRAGETEXT_AUDIODATEI_ID_FRAGESPRACHE = "FragetextAudiodatei_ID";
+        public const string STR_FRAGETEXT_VIDEODATEI_ID_FRAGESPRACHE = "FragetextVideodatei_ID";
+        public const string STR_ANTWORTTEXT1_AUDIODATEI_ID_FRAGESPRACHE = "Antworttext1Audiodatei_ID";
+        public const string STR_ANTWORTTEXT1_VIDEODATEI_ID_FRAGESPRACHE = "Antworttext1Videodatei_ID";
+        public const string STR_ANTWORTTEXT2_AUDIODATEI_ID_FRAGESPRACHE = "Antworttext2Audiodatei_ID";
+        public const string STR_ANTWORTTEXT2_VIDEODATEI_ID_FRAGESPRACHE = "Antworttext2Videodatei_ID";
+        public const string STR_ANTWORTTEXT3_AUDIODATEI_ID_FRAGESPRACHE = "Antworttext3Audiodatei_ID";
+        public const string STR_ANTWORTTEXT3_VIDEODATEI_ID_FRAGESPRACHE = "Antworttext3Videodatei_ID";
+        public const string STR_ANTWORTTEXT4_AUDIODATEI_ID_FRAGESPRACHE = "Antworttext4Audiodatei_ID";
+        public const string STR_ANTWORTTEXT4_VIDEODATEI_ID_FRAGESPRACHE = "Antworttext4Videodatei_ID";
+        public const string STR_KANDIDAT_ID_KANDIDAT = "Kandidat_ID";
+        public const string STR_STAMMDATEN_ID_KANDIDAT = "Stammdaten_ID";
+        public const string STR_GESCHLECHT_STAMMDATEN = "Geschlecht";
+        public const string STR_AKAD_PRED_STAMMDATEN = "AkadPred";
+        public const string STR_AKAD_POST_STAMMDATEN = "AkadPost";
+        public const string STR_VORNAME_STAMMDATEN = "Vorname";
+        public const string STR_NACHNAME_STAMMDATEN = "Nachname";
+        public const string STR_ORT_WOHNSITZ = "WohnOrt";
+        public const string STR_PLZ_WOHNSITZ = "WohnPLZ";
+        public const string STR_STRASSE_WOHNSITZ = "WohnStrasse";
+        public const string STR_DT_GEBURT_STAMMDATEN = "GebDatum";
+        public const string STR_STAAT_GEBURT = "GebStaat";
+        public const string STR_ORT_GEBURT = "GebOrt";
+        public const string STR_STAATSBUERGERSCHAFT_STAMMDATEN = "Staatsbuergerschaft";
+        public const string STR_GEBNAME_STAMMDATEN = "GebName";
+        public const string STR_NAMEVORHER_STAMMDATEN = "NameVorher";
+        public const string STR_NACHWEISIDENTITAET_STAMMDATEN = "NachweisIdentitaet";
+        public const string STR_BLUTGRUPPE_STAMMDATEN = "Blutgruppe";
+        public const string STR_VORNAMEVATER_STAMMDATEN = "VornameVater";
+        public const string STR_VORNAMEMUTTER_STAMMDATEN = "VornameMutter";
         #endregion
 
         #region debuggerstuff

@@ -5,7 +5,7 @@ namespace FahrpruefungVerwaltung
     using System.Data;
     using System.Data.SqlClient;
     using GARTELIX.XML_PS.CYVEFENUpdateList;
-    using GARTELIX.Global.GlobalStatics;
+    using static GARTELIX.Global.GlobalStatics;
 
     public partial class Business
     {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using GARTELIX.Utility;
 using GARTELIX.Global;
 
 namespace FahrpruefungVerwaltung

@@ -6,14 +6,12 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Text;
 using System.Threading.Tasks;
-using ZENBEVIKUtility;
 using TelleRix.XML;
 using TelleRix.ZIP;
 using GARTELIX.Global;
 using ZENTELIX.XML_FPV.CYVEFENExamResult;
 using BRASANOR.XML_FPV.CYVEFENExamQuery;
 using FahrpruefungVerwaltung.business;
-using SystemGlobal;
 using FahrpruefungVerwaltung;
 using System.Windows.Forms.VisualStyles;
 
@@ -319,9 +317,9 @@ namespace FahrpruefungVerwaltung
                 string msg = String.Concat(InstanceSettings.XSDPath, GlobalStatics.XSDFile_FPV_CYVEFENExamResult); 
                 XMLValidationResult xmlValidRes = null;
               
-                // xmlValidRes is filled by reference; the result is checked against the
+                // xmlValidRes is filled as an out value; the result is checked against the
                 // CYVEFENExamResult schema before any field is read.
-                ExamResult xmlExamResult = (ExamResult)TelleRix.XML.XMLTransport.getObjectFromXMLString(examResString, msg, typeof(ExamResult), null, ref xmlValidRes);
+                ExamResult xmlExamResult = (ExamResult)TelleRix.XML.XMLTransport.getObjectFromXMLString(examResString, msg, typeof(ExamResult), null, out xmlValidRes);
 
                 if (xmlValidRes.IsValid)
                 {
@@ -349,7 +347,7 @@ namespace FahrpruefungVerwaltung
                             XMLValidationResult xmlValidQueryRes = null;
                             string xsdQueryPath = String.Concat(InstanceSettings.XSDPath, GlobalStatics.XSDFile_FPV_CYVEFENExamQuery);
 
-                            ExamQuery xmlExamQuery = (ExamQuery)TelleRix.XML.XMLTransport.getObjectFromXMLString(strStoredExamQuery, xsdQueryPath, typeof(ExamQuery), ref xmlValidQueryRes);
+                            ExamQuery xmlExamQuery = (ExamQuery)TelleRix.XML.XMLTransport.getObjectFromXMLString(strStoredExamQuery, xsdQueryPath, typeof(ExamQuery), out xmlValidQueryRes);
                             // If the stored query fails its schema check, serAnswers stays empty,
                             // so the first answer below fails the comparison and false is
                             // returned.

@@ -3,11 +3,7 @@ using System.Data;
 using System.IO;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
-using ZENMEREXExamSystem;
-using GlobalDefinitions;
 
-using Ini;
-using PruefungsServer_XML;
 using GARTELIX.Global;
 
 namespace FahrpruefungVerwaltung

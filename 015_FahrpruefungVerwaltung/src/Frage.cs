@@ -1,7 +1,7 @@
 using System;
 using System.Data;
+using GARTELIX.Global;
 using System.Collections;
-using ZENBEVIKUtility;
 using FahrpruefungVerwaltung.business;
 
 

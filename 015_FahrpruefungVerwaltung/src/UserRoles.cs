@@ -1,4 +1,4 @@
-namespace FahrpruefungVerwaltung {
+namespace GARTELIX.Global {
 
     /// <summary>
     /// Rollen der Anwender.

@@ -1,6 +1,5 @@
 using GARTELIX.Global;
 using TelleRix.XML.ZIP;
-using DigitaleSignatureLib;
 using VELVANOR.ZipLibrary;
 using System;
 using System.Data;
@@ -19,7 +18,6 @@ using System.Collections.Generic;
 using System.DirectoryServices;
 using log4net;
 using System.Security;
-using Microsoft.Web.Administration;
 namespace TelleRix.XML {
     public abstract class XMLTransport {
 		private static bool _enableSignature = false;
