@@ -29,7 +29,7 @@ public class Service : System.Web.Services.WebService
             try { PruefungUtil.setSystemParameterValue(GlobalStatics.SYSPARAM_KEY_PRV.CERTSERIAL, GlobalStatics.SYSPARAM_TEILSYSTEME.COMMON, cert.SerialNumber); }
             catch { }
 
-            DigitaleSignature.ThumbPrintOfRootCert = new Business().getSpecifiedSystemParameter(GlobalStatics.SYSPARAM_KEY_PRV.EMRCAROOTSERIAL.ToString(), GlobalStatics.SYSPARAM_TEILSYSTEME.COMMON, GlobalStatics.getSpecialData(Validation_Messages.VALIDATION_ERROR_DBINDEPENDENT_GENERAL_UNKNOWN)).ToString();
+            DigitaleSignature.ThumbPrintOfRootCert = new Business().getSpecifiedSystemParameter(GlobalStatics.SYSPARAM_KEY_PRV.EMRCAROOTSERIAL.ToString(), GlobalStatics.SYSPARAM_TEILSYSTEME.COMMON, GlobalStatics.getSpecialData(Validation_Messages.VALIDATION_ERROR_DBINDEPENDENT_GENERAL_UNKNOWN), null).ToString();
         }
         catch (Exception ex)
         {

@@ -110,7 +110,7 @@ namespace GARTELIX.Global
             public const string ENDE = "@ende";
             public const string STATUS = "@status";
             public const string XML_FULLTEXT = "@xmlFulltext";
-            public const string UPDATE_PRUEFUNG_THEORIE = "UPDATE Pruefung_Theorie SET Beginn = @beginn, Ende = @ende, Dauer = @fragenDauer, Status = @status, XmlFulltext = @xmlFulltext";
+            public const string UPDATE_PRUEFUNG_THEORIE = "UPDATE Pruefung_Theorie SET PTBegin = @beginn, PTEnde = @ende, Dauer = @fragenDauer, FKStatus = @status, pruefungXML = @xmlFulltext";
             public const string UPDATE_WERTUNG = ", Wertungsdatum = GETDATE()";
             public const string UPDATE_WHERE_PRUEFUNG_THEORIE = " WHERE PTheorie_ID = @idTheorie";
         }

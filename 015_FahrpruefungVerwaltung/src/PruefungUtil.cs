@@ -1,7 +1,11 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
+using GARTELIX.Global;
+using GARTELIX.XML_FPV.CYVEFENLogList;
 using FahrpruefungVerwaltung.business;
+using TelleRix.XML;
 
 namespace FahrpruefungVerwaltung
 {
@@ -10,6 +14,103 @@ namespace FahrpruefungVerwaltung
     /// </summary>
     public static partial class PruefungUtil
     {
+        /// <summary>A parameter of the web service as the methods use it: trimmed, never null.</summary>
+        public static string getValue(string value)
+        {
+            return value == null ? string.Empty : value.Trim();
+        }
+
+        /// <summary>The exam candidates of the subsystem as XML.</summary>
+        public static string GetExamCandidates(string teilsystemKennung, string version, string code)
+        {
+            return XMLTransport.getXMLStringForObject(new Business().getCurrentExamCandidatesList(teilsystemKennung));
+        }
+
+        /// <summary>Records the subsystem's version and whether it is online (a new subsystem is added).</summary>
+        public static void PPCVersionsAbgleich(string version, string teilsystemKennung, bool online)
+        {
+            new Business().InsertTeilSystem(teilsystemKennung, version, teilsystemKennung, online);
+        }
+
+        /// <summary>The update list for the subsystem's version as XML; empty when it holds no update.</summary>
+        public static string CYVEFENGetUpdateListForTeilsystem(GlobalStatics.SYSPARAM_TEILSYSTEME teilsystem, string teilsystemKennung, string version)
+        {
+            var list = new Business().getFPVUpdateListe(teilsystem, version);
+            return list == null ? string.Empty : XMLTransport.getXMLStringForObject(list);
+        }
+
+        /// <summary>The exam of the application as stored for it; null when none is stored.</summary>
+        public static byte[] GetExamQuery(string teilsystemKennung, string antragsnummer, DateTime termin)
+        {
+            Business business = new Business();
+            Pruefung_Theorie pt = business.getPruefungTheorieForAntragsNummer(antragsnummer);
+            return pt == null ? null : business.getStoredExamQueryFromDB(pt.PTheorie_ID);
+        }
+
+        /// <summary>A video of the DGS folder; null when it is not there.</summary>
+        public static byte[] GetDgsVideo(string teilsystemKennung, string videoName)
+        {
+            string path = Path.Combine(InstanceSettings.DgsVideoPath, videoName);
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
+        }
+
+        /// <summary>The stored result (XML) of the application's exam; null when there is none.</summary>
+        public static string GetExamResult(string teilsystemKennung, string antragsnummer, DateTime termin)
+        {
+            foreach (DataRow row in new Business().getPruefung_TheorieWithAntrag_Nr(antragsnummer).Tables[0].Rows)
+                if (!(row["pruefungXML"] is DBNull)) return row["pruefungXML"].ToString();
+            return null;
+        }
+
+        public static bool ValidateExamResultForOnlineExam(string examResult)
+        {
+            return new Business().validateExamResult(examResult);
+        }
+
+        /// <summary>Stores the exam result with the application's exam; its PTheorie_ID, or 0 without an exam.</summary>
+        public static int WriteExamResultToDB(string examResult, string teilsystemKennung, string antragsnummer)
+        {
+            Business business = new Business();
+            Pruefung_Theorie pt = business.getPruefungTheorieForAntragsNummer(antragsnummer);
+            if (pt == null || pt.PTheorie_ID <= 0) return 0;
+            business.updatePruefung_TheorieSetExamResult(pt.PTheorie_ID, examResult);
+            return pt.PTheorie_ID;
+        }
+
+        /// <summary>Writes each entry of a log list (XML) to the system log.</summary>
+        public static void WriteLogListToDB(string logList, string teilsystemKennung, string antragsnummer)
+        {
+            LogList list = (LogList)XMLTransport.getObjectFromXMLString(logList, typeof(LogList));
+            Business business = new Business();
+            foreach (Log log in list)
+                business.InsertSystemlog(new ArrayList { log.Zeit, teilsystemKennung, log.Level, antragsnummer, log.Text, log.BenutzerIdentifikation });
+        }
+
+        /// <summary>True when the application has an exam on that date.</summary>
+        public static bool IsCandidateValid(string teilsystemKennung, string antragsnummer, DateTime termin)
+        {
+            return new Business().GetPruefungsTerminIDByAntragsNummer(antragsnummer, termin).Tables[0].Rows.Count > 0;
+        }
+
+        /// <summary>Checks a signed string: empty when the signature holds, else why it does not.</summary>
+        public static string IsSignatureOK(string signedString)
+        {
+            XMLValidationResult result = new XMLValidationResult();
+            XMLCrypto.unsignString(signedString, result, null);
+            return result.IsSignatureValid ? string.Empty : result.ExceptionMessageSignature.Message;
+        }
+
+        public static void setSystemParameterValue(GlobalStatics.SYSPARAM_KEY_PRV key, GlobalStatics.SYSPARAM_TEILSYSTEME teilsystem, string value)
+        {
+            new Business().UpdateSystemparameterByName(key, teilsystem, value);
+        }
+
+        /// <summary>Closes the business layer's shared database connection.</summary>
+        public static void CloseConnectionInternal()
+        {
+            new Business().CloseConnectionInternal();
+        }
+
         /// <summary>
         /// Replaces up to anzahl questions of candidates in fragen by questions of the same topic
         /// with a picture where the candidate has none and without one where it has one. True
