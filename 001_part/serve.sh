@@ -1,0 +1,41 @@
+#!/usr/bin/env bash
+# Serves the FPV web service (001_part/web, built by `dotnet build Suite.sln`) on 127.0.0.1:
+# fastcgi-mono-server4 on port 9000 behind nginx on port ${FPV_PORT:-8080} (Debian packages
+# nginx-light and mono-fastcgi-server4). The SQL Server stand-in must be running (README).
+# Also creates the service's certificate (CN=FPVService) in the store that
+# X509Store(StoreLocation.LocalMachine) opens when it is missing.
+set -euo pipefail
+WEB=$(cd "$(dirname "$0")/web" && pwd)
+RUN=${FPV_RUN:-/tmp/fpvservice}
+PORT=${FPV_PORT:-8080}
+mkdir -p "$RUN"
+X509=System.Security.Cryptography.X509Certificates
+STORE="var store = new $X509.X509Store($X509.StoreLocation.LocalMachine); store.Open($X509.OpenFlags.ReadWrite);"
+if [ "$(csharp -e "$STORE print(store.Certificates.Find($X509.X509FindType.FindBySubjectName, \"FPVService\", false).Count);")" = "0" ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=FPVService -days 3650 -keyout "$RUN/key.pem" -out "$RUN/cert.pem" 2>/dev/null
+  csharp -e "$STORE store.Add(new $X509.X509Certificate2(\"$RUN/cert.pem\"));"
+fi
+cat > "$RUN/nginx.conf" <<CONF
+pid $RUN/nginx.pid;
+error_log $RUN/nginx-error.log;
+events {}
+http {
+  access_log $RUN/nginx-access.log;
+  client_body_temp_path $RUN;
+  fastcgi_temp_path $RUN;
+  server {
+    listen 127.0.0.1:$PORT;
+    root $WEB;
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_pass 127.0.0.1:9000;
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_param PATH_INFO "";
+    }
+  }
+}
+CONF
+MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
+echo $! > "$RUN/fastcgi.pid"
+nginx -c "$RUN/nginx.conf" -p "$RUN"
+echo "FPV web service on http://127.0.0.1:$PORT/Service.asmx (logs in $RUN)"
