@@ -280,6 +280,23 @@ namespace GARTELIX.Global
                 case "srv":
                     list.Add("Backup-Salt1");
                     break;
+                // The FPV web service: the transaction keys of backup/database update (index 0 is
+                // the current key, index 1 the one older callers still send) and of migration
+                // packs, the phrase that encodes image file names, and the first part of a
+                // backup's error message.
+                case "Db_Backup_Key":
+                    list.Add("Backup-Trans-Key2");
+                    list.Add("Backup-Trans-Key1");
+                    break;
+                case "MigrationPack_Key":
+                    list.Add("Migration-Key1");
+                    break;
+                case "XML_KEY_WORD":
+                    list.Add("Image-Phrase1");
+                    break;
+                case "BACKUP_ERROR_RUNTIME_FAILED":
+                    list.Add("Die Sicherung ist fehlgeschlagen:");
+                    break;
                 case "LogsLocation":
                     list.Add("Logs");
                     list.Add("Cache");
