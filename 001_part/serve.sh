@@ -2,8 +2,8 @@
 # Serves the FPV web service (001_part/web, built by `dotnet build Suite.sln`) on 127.0.0.1:
 # fastcgi-mono-server4 on port 9000 behind nginx on port ${FPV_PORT:-8080} (Debian packages
 # nginx-light and mono-fastcgi-server4). The SQL Server stand-in must be running (README).
-# Also creates the service's certificate (CN=FPVService) in the store that
-# X509Store(StoreLocation.LocalMachine) opens when it is missing.
+# Also creates the service's certificate (CN=FPVService, with its private key, which signs the
+# service's answers) in the store that X509Store(StoreLocation.LocalMachine) opens when missing.
 set -euo pipefail
 WEB=$(cd "$(dirname "$0")/web" && pwd)
 RUN=${FPV_RUN:-/tmp/fpvservice}
@@ -13,8 +13,17 @@ X509=System.Security.Cryptography.X509Certificates
 STORE="var store = new $X509.X509Store($X509.StoreLocation.LocalMachine); store.Open($X509.OpenFlags.ReadWrite);"
 if [ "$(csharp -e "$STORE print(store.Certificates.Find($X509.X509FindType.FindBySubjectName, \"FPVService\", false).Count);")" = "0" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=FPVService -days 3650 -keyout "$RUN/key.pem" -out "$RUN/cert.pem" 2>/dev/null
+  # The key goes to Mono's key pair store, where the certificate finds it (3DES/SHA1: what Mono reads).
+  openssl pkcs12 -export -inkey "$RUN/key.pem" -in "$RUN/cert.pem" -out "$RUN/cert.pfx" -passout pass:FPVService \
+    -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
+  certmgr -importKey -c -m -p FPVService My "$RUN/cert.pfx" >/dev/null
   csharp -e "$STORE store.Add(new $X509.X509Certificate2(\"$RUN/cert.pem\"));"
 fi
+# The service's folders (XSD, DGSVIDEO, USER_BACKUP_FOLDER ...) lie below the install root that the
+# registry names; the XSD files come from 001_part/xsd.
+mkdir -p "$RUN/server/XSD" "$RUN/server/DGSVIDEO" "$RUN/server/USER_BACKUP_FOLDER" "$RUN/server/TEMP" "$RUN/server/MIGRATIONS"
+cp "$WEB/../xsd/"*.xsd "$RUN/server/XSD/"
+csharp -e "Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"Software\Wow6432Node\FSNET\FPVServer\").SetValue(\"Install_Root\", \"$RUN/server/\");"
 cat > "$RUN/nginx.conf" <<CONF
 pid $RUN/nginx.pid;
 error_log $RUN/nginx-error.log;
@@ -35,7 +44,8 @@ http {
   }
 }
 CONF
-MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
+# A service has no desktop: the programs it starts get no X display.
+env -u DISPLAY MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 nginx -c "$RUN/nginx.conf" -p "$RUN"
 echo "FPV web service on http://127.0.0.1:$PORT/Service.asmx (logs in $RUN)"

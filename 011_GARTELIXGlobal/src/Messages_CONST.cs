@@ -59,8 +59,8 @@ namespace GARTELIX.Global
             public const string VIDEO_INFO_CHECK = "DgsVideoInfo";
             public const string INSERT_DGS_VIDEO_INFOS = "INSERT INTO DgsVideoInfo (PTheorie_ID, Fragetext_ID, DeltaTimeMs, Mp4Name, WebmName, Mp4Checksum, WebmChecksum, FrageTeil) VALUES (@idTheorie, @idFragetext, @deltaTimeMs, @mp4Name, @webmName, @mp4Checksum, @webmChecksum, @frageTeil)";
             public const string UPDATE_DGS_VIDEO_INFOS = "UPDATE DgsVideoInfo SET PTheorie_ID = @idTheorie, Mp4Name = @mp4Name, WebmName = @webmName, Mp4Checksum = @mp4Checksum, WebmChecksum = @webmChecksum, FrageTeil = @frageTeil WHERE Fragetext_ID = @idFragetext AND DeltaTimeMs = @deltaTimeMs";
-            /// <summary>(p0, p2, p1) = model id, topic group id, model version.</summary>
-            public const string PM_KLASSE_CHECK = "SELECT 1 FROM PM_Klasse WHERE Pruefungsmodell_ID = @p0 AND Themagruppe_ID = @p1 AND Pruefungsmodell_Version = @p2";
+            /// <summary>QueryReturnsTrue binds @var1.. = model id, topic group id, model version.</summary>
+            public const string PM_KLASSE_CHECK = "SELECT 1 FROM PM_Klasse WHERE Pruefungsmodell_ID = @var1 AND Themagruppe_ID = @var2 AND Pruefungsmodell_Version = @var3";
 
             public const string ZEITPUNKT = "@zeitpunkt";
             public const string METHODE = "@methode";

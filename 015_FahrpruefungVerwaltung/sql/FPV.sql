@@ -55,3 +55,82 @@ CREATE TABLE [dbo].[Systemlog] (
     [PSUpload] BIT NOT NULL DEFAULT 0
 )
 GO
+
+-- The subsystems (PCs and programs) with their version and online state.
+CREATE TABLE [dbo].[TeilSysteme] (
+    [PT_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(100) NULL,
+    [TeilSystem_Kennung] NVARCHAR(100) NOT NULL,
+    [Komponenten_Version] NVARCHAR(50) NULL,
+    [InstalledSince] DATETIME NULL,
+    [Abgleich] DATETIME NULL,
+    [Online] BIT NULL,
+    [PCKontakt] DATETIME NULL
+)
+GO
+
+-- The answers of a question version and their points (answer checking).
+CREATE TABLE [dbo].[Fragen_Antwort] (
+    [Antwort_ID] INT NOT NULL PRIMARY KEY,
+    [Fragen_ID] INT NOT NULL,
+    [Fragen_Version] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[Fragen_Antwort_Punkte] (
+    [Antwort_ID] INT NOT NULL,
+    [Punkte] INT NOT NULL,
+    [Richtig] BIT NOT NULL
+)
+GO
+
+-- The question catalogue: question versions with their details, their special-use lists, topic
+-- groups and topics (exam building and question swapping).
+CREATE TABLE [dbo].[tblSondernutzunName] (
+    [id] INT NOT NULL PRIMARY KEY,
+    [dtUntil] DATETIME NULL
+)
+GO
+CREATE TABLE [dbo].[tblTNSondernutzungFrage] (
+    [Frage_ID] INT NOT NULL,
+    [Frage_version] INT NOT NULL,
+    [sondernutzungID] INT NOT NULL,
+    [sondernutzungVersion] INT NULL,
+    [sondernutzungDtUntil] DATETIME NULL,
+    [dtVon] DATETIME NOT NULL,
+    [dtBis] DATETIME NULL,
+    [hauptfrage_id] INT NULL,
+    [hauptfrage_version] INT NULL,
+    [in_pool] BIT NULL,
+    [bIstDGSFrage] BIT NULL,
+    [inr] INT NULL,
+    [bTrennerSNZusatzFrage] BIT NULL,
+    [inSchwierigkeitsklassen] INT NOT NULL,
+    [video_chapter] INT NOT NULL DEFAULT 0,
+    [Thema_id] INT NOT NULL,
+    [Bezeichnung] NVARCHAR(400) NULL,
+    [Seriennummer] INT NULL,
+    [Zivil] INT NULL,
+    [Richtig1] INT NULL,
+    [Richtig2] INT NULL,
+    [Richtig3] INT NULL,
+    [Richtig4] INT NULL,
+    [Aktiv] INT NULL,
+    [BildKlein_ID] BIGINT NULL,
+    [BildKleinAnimation_ID] BIGINT NULL,
+    [BildGross_ID] BIGINT NULL,
+    [BildGrossAnimation_ID] BIGINT NULL,
+    [Video_ID] BIGINT NULL
+)
+GO
+CREATE TABLE [dbo].[tblSNKatalogFrageThemagruppe] (
+    [Frage_ID] INT NOT NULL,
+    [Thematgruppen_ID] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[tblSNThemagruppenThema] (
+    [Thema_id] INT NOT NULL,
+    [themagruppen_id] INT NOT NULL,
+    [dtGueltigAb] DATETIME NULL,
+    [dtGueltigBis] DATETIME NULL
+)
+GO

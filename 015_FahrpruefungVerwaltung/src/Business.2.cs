@@ -322,8 +322,8 @@ namespace FahrpruefungVerwaltung
 		public void insertFragen_Zusatzfragen(ArrayList parameters, SqlConnection conn, SqlTransaction transaction)
 		{
 			string isInsert = "insert_fragen_Zusatzfragen";
-			if(QueryReturnsTrue("SELECT COUNT(id_frage) FROM FRAGE_ZUSATZFRAGE WHERE id_Frage = @idFrage AND id_Zusatzfrage = @idZusatzfrage AND Frage_Version = @version",
-				new object[]{parameters[1],parameters[2],parameters[3]},transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_frage) FROM FRAGE_ZUSATZFRAGE WHERE id_Frage = @var1 AND id_Zusatzfrage = @var2 AND Frage_Version = @var3",
+				new object[]{parameters[0],parameters[2],parameters[1]},transaction))
 			{
 				isInsert = "update_fragen_Zusatzfragen";
 			}

@@ -437,7 +437,7 @@ namespace FahrpruefungVerwaltung
             // This is an upsert keyed on the pair PT_ID and Klasse_ID. The check and the later
             // write are separate statements, so two concurrent writers can both take the INSERT
             // path.
-            if (QueryReturnsTrue("SELECT 1 FROM Pruefung_Theorie_Buero_Statistik WHERE PT_ID = @p0 AND Klasse_ID = @p1", new object[] { pTheorieId, pKlassenId }, null))
+            if (QueryReturnsTrue("SELECT 1 FROM Pruefung_Theorie_Buero_Statistik WHERE PT_ID = @var1 AND Klasse_ID = @var2", new object[] { pTheorieId, pKlassenId }, null))
             {
                 // The update keeps the existing row and refreshes the version, time and status.
                 // The SQL Server getdate() is used, not the client clock.

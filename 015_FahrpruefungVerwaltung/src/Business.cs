@@ -948,7 +948,7 @@ namespace FahrpruefungVerwaltung
                     "if ({0} is null)" +
                     "select 0 " +
                     "else " +
-                    "if exists (select {0} from schwierigkeitsklasse where sk_fra_serverid=@jahr and sk_curr_localid=@version)" +
+                    "if exists (select {0} from schwierigkeitsklasse where sk_fra_serverid=@var1 and sk_curr_localid=@var2)" +
                     "select 1 " +
                     "else " +
                     "select 0 ", colName, ResourceStrings.GetString(-2118713710), ResourceStrings.GetString(-2118713717));

@@ -44,10 +44,8 @@ namespace FahrpruefungVerwaltung
 			{
 				this._pm_id				= pm_id;
 				this._fahrerlaubnisklassen_id	= int.Parse(row["Fahrerlaubnisklasse_ID"].ToString());
-				// Columns are read crosswise: the max field gets min_Fragen_Bild and the min field
-				// gets max_Fragen_Bild.
-				this._maxAnzahlFragenMitBild	= int.Parse(row["min_Fragen_Bild"].ToString());
-				this._minAnzahlFragenMitBild	= int.Parse(row["max_Fragen_Bild"].ToString());
+				this._maxAnzahlFragenMitBild	= int.Parse(row["max_Fragen_Bild"].ToString());
+				this._minAnzahlFragenMitBild	= int.Parse(row["min_Fragen_Bild"].ToString());
 				this._kurzzeichen			= row["Kurzzeichen"].ToString();
 				this._Bezeichnung			= row["Bezeichnung"].ToString();
 				

@@ -10,10 +10,10 @@ namespace FahrpruefungVerwaltung.Global
         public const string MOBIL_PPC_WORKSTATION = "MOBIL_PPC";
         public const string PPC_INAKTIV = "_INAKTIV";
 
-        public const string SELECT_STRING_PTEILSYSTEM = "SELECT PT_ID, ID, Name, Kennung, Versnr, Abgleich, Online, PCKontakt FROM TeilSysteme";
-        public const string UPDATE_STRING_TEILSYSTEM = "UPDATE TeilSysteme SET Versnr = @strversnr";
-        public const string UPDATE_STRING_TEILSYSTEMONLINE = "UPDATE TeilSysteme SET Versnr = @strversnr, Online = @prisonline, PCKontakt = @pckontakt";
-        public const string INSERT_STRING_PTEILSYSTEM = "INSERT INTO TeilSysteme (Name, Kennung, Versnr, Online, PCKontakt) VALUES (@vchPCName, @vchkennung, @strversnr, @prisonline, @pckontakt)";
+        public const string SELECT_STRING_PTEILSYSTEM = "SELECT PT_ID, PT_ID AS ID, Name, TeilSystem_Kennung, Komponenten_Version, InstalledSince, Abgleich, Online, PCKontakt FROM TeilSysteme";
+        public const string UPDATE_STRING_TEILSYSTEM = "UPDATE TeilSysteme SET Komponenten_Version = @strversnr";
+        public const string UPDATE_STRING_TEILSYSTEMONLINE = "UPDATE TeilSysteme SET Komponenten_Version = @strversnr, Online = @prisonline, PCKontakt = @pckontakt";
+        public const string INSERT_STRING_PTEILSYSTEM = "INSERT INTO TeilSysteme (Name, TeilSystem_Kennung, Komponenten_Version, InstalledSince, Online, PCKontakt) VALUES (@vchPCName, @vchkennung, @strversnr, GETDATE(), @prisonline, @pckontakt)";
 
         public const string UPDATE_STRING_PPRUEFUNGTHEORIE = "UPDATE Pruefung_Theorie";
         public const string UPDATE_STRING_PRUEFUNGTHEORIE = "UPDATE Pruefung_Theorie";

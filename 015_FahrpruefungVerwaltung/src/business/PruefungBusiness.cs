@@ -301,7 +301,6 @@ namespace FahrpruefungVerwaltung.business {
         /// </summary>
         public DataSet getFrageDetails(int frage_id, int frage_version, DateTime pruefungsTermin) {
             string sqlQuery;
-            // @stichtag is bound only in the else branch.
             if (frage_version > 0) {
                 sqlQuery = "select * from tblTNSondernutzungFrage, tblSondernutzunName where Frage_ID = @frage_id and Frage_version = @frage_version and sondernutzungID = id and sondernutzungDtUntil <= @stichtag";
             } else {
@@ -312,9 +311,8 @@ namespace FahrpruefungVerwaltung.business {
             oAdapter.SelectCommand.Parameters.Add("@frage_id", System.Data.SqlDbType.Int).Value = frage_id;
             if (frage_version > 0) {
                 oAdapter.SelectCommand.Parameters.Add("@frage_version", System.Data.SqlDbType.Int).Value = frage_version;
-            } else {
-                oAdapter.SelectCommand.Parameters.AddWithValue("@stichtag", pruefungsTermin);
             }
+            oAdapter.SelectCommand.Parameters.AddWithValue("@stichtag", pruefungsTermin);
             DataSet oDataSet = new DataSet();
             try {
                 oAdapter.Fill(oDataSet, "FragenTable");

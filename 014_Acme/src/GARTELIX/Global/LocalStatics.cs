@@ -282,8 +282,8 @@ namespace GARTELIX.Global
                     break;
                 // The FPV web service: the transaction keys of backup/database update (index 0 is
                 // the current key, index 1 the one older callers still send) and of migration
-                // packs, the phrase that encodes image file names, and the first part of a
-                // backup's error message.
+                // packs, the phrase that encodes image file names, the first part of a
+                // backup's error message and the answer to an exam result that is not stored.
                 case "Db_Backup_Key":
                     list.Add("Backup-Trans-Key2");
                     list.Add("Backup-Trans-Key1");
@@ -296,6 +296,9 @@ namespace GARTELIX.Global
                     break;
                 case "BACKUP_ERROR_RUNTIME_FAILED":
                     list.Add("Die Sicherung ist fehlgeschlagen:");
+                    break;
+                case "VALIDATION_ERROR_EXAM_RESULT_NO_REASON_FOR_FALSE_EXAM":
+                    list.Add("Das Prüfungsergebnis wurde nicht gespeichert.");
                     break;
                 case "LogsLocation":
                     list.Add("Logs");
