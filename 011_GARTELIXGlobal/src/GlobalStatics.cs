@@ -52,7 +52,8 @@ namespace GARTELIX.Global
             Alle,
             COMMON,
             ASSIST,
-            GENERAL
+            GENERAL,
+            EPVWFS
         }
 
         /// <summary>
@@ -127,7 +128,12 @@ namespace GARTELIX.Global
             AUFSICHTSPERSON_USERID,
             LOGINZEITPUNKT,
             LOGINORT_BUNDESNAME,
-            PRUEFUNGSMODUS
+            PRUEFUNGSMODUS,
+            Benutzername,
+            STANDORT_BUNDESLAND,
+            WFServerWebService,
+            Zertifikatseriennummer,
+            Zertifikatliste
         };
 
         /// <summary>
@@ -351,7 +357,8 @@ namespace GARTELIX.Global
             DOWNLOADS_FPV,
             DOWNLOADS_ZERTIFIKAT,
             DB_SETUP_TEMP_FOLDER_OF_INSTALLER,
-            SETUP_DATASRC_FOLDER
+            SETUP_DATASRC_FOLDER,
+            Zertifikate
         }
 
         /// <summary>
@@ -372,8 +379,9 @@ namespace GARTELIX.Global
             KÄRNTEN,
             SALZBURG,
             TIROL,
-            VORARLBERG
-
+            VORARLBERG,
+            /// <summary>No state chosen (CertificateStoreManager's default).</summary>
+            N = UNDEFINIERT
         }
         /// <summary>
         /// ENUM für FPV-Module
@@ -636,6 +644,8 @@ namespace GARTELIX.Global
 
         #region web service and business constants
         public const int Miliseconds4Seconds = 1000;
+        /// <summary>The file of the certificate service's public certificate (CertificateStoreManager).</summary>
+        public const string gsFileNameCYVEFEN = "CYVEFEN_PS_Public.cer";
         /// <summary>The database the web service's backup program saves.</summary>
         public static readonly string RAWDBNAME = LocalStatics.GetSpecialData("DBConst.SPECIAL_DATA_DB_BACKUPFILENAME");
         /// <summary>The backup program beside the web service's assembly, and the process name of the database update.</summary>

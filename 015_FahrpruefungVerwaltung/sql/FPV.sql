@@ -134,3 +134,19 @@ CREATE TABLE [dbo].[tblSNThemagruppenThema] (
     [dtGueltigBis] DATETIME NULL
 )
 GO
+
+-- Parameters of the workstation programs by key (ID) and subsystem; CertificateStoreManager keeps
+-- the manufacturer, the federal state, the certificate service's URL and the certificate's serial.
+CREATE TABLE [dbo].[SYSPARAM] (
+    [ID] NVARCHAR(100) NOT NULL,
+    [TEILSYSTEM] NVARCHAR(50) NOT NULL,
+    [WERT] NVARCHAR(4000) NULL,
+    PRIMARY KEY ([ID], [TEILSYSTEM])
+)
+GO
+INSERT INTO [dbo].[SYSPARAM] ([ID], [TEILSYSTEM], [WERT]) VALUES (N'Benutzername', N'EPVWFS', N'')
+GO
+INSERT INTO [dbo].[SYSPARAM] ([ID], [TEILSYSTEM], [WERT]) VALUES (N'STANDORT_BUNDESLAND', N'EPVWFS', N'0')
+GO
+INSERT INTO [dbo].[SYSPARAM] ([ID], [TEILSYSTEM], [WERT]) VALUES (N'WFServerWebService', N'EPVWFS', N'http://localhost:8080/cert/CertificateService.asmx')
+GO

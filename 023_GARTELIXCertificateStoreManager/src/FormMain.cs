@@ -231,7 +231,7 @@ namespace GARTELIX.CertificateStoreManager
         private void UpdateControls(bool initial)
 		{
 			this.button1.Enabled = false;
-			this.buttonImport.Enabled = (this.buttonCopyCertificates.Enabled = (this.buttonCopyKeys.Enabled = true));
+			this.buttonImport.Enabled = (this.buttonCopyCertificates.Enabled = (this.buttonCopyKeys.Enabled = false));
 			int num = this.registrySettings.GetNumberA();
 			if (initial && this.autoDownload)
 			{
@@ -503,7 +503,7 @@ namespace GARTELIX.CertificateStoreManager
                             {
                                 this.registrySettings.SetFirstFlag(true);
                             }
-                            if (this.DownloadCertificate("O000000o(Str O00000Oo2(Str O00000o2()).O000000o()).O000000o\0\0292E2520F3719C7A18CD1E5DBE2C8BD0.j)O0000OOo(O00000Oo(Str O00000o(I 0))),E.f.V.N<E.k<5,5<P×7ÿÿG-=91XÊúú,ôôôôêh", int.Parse(this.textBoxNumberB.Text), System.IO.Path.Combine(this.certificatePath, "CERTIFICATEPUBLIC"), System.IO.Path.Combine(this.certificatePath, "KEY"), false))
+                            if (this.DownloadCertificate("O000000o(Str O00000Oo2(Str O00000o2()).O000000o()).O000000o\0\0292E2520F3719C7A18CD1E5DBE2C8BD0.j)O0000OOo(O00000Oo(Str O00000o(I 0))),E.f.V.N<E.k<5,5<P×7ÿÿG-=91XÊúú,ôôôôêh", int.Parse(this.textBoxNumberB.Text), System.IO.Path.Combine(this.certificatePath, "KEY"), System.IO.Path.Combine(this.certificatePath, "CERTIFICATEPUBLIC"), false))
                             {
                                 this.registrySettings.SetSecondFlag(true);
                             }

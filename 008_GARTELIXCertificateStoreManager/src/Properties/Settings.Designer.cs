@@ -14,5 +14,15 @@ namespace GARTELIX.CertificateStoreManager.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8080/cert/CertificateService.asmx")]
+        public string CertificateStoreManager_ws_DataService {
+            get {
+                return ((string)(this["CertificateStoreManager_ws_DataService"]));
+            }
+        }
     }
 }

@@ -300,6 +300,17 @@ namespace GARTELIX.Global
                 case "VALIDATION_ERROR_EXAM_RESULT_NO_REASON_FOR_FALSE_EXAM":
                     list.Add("Das Prüfungsergebnis wurde nicht gespeichert.");
                     break;
+                // CertificateStoreManager: the keys it shows the certificate service and the
+                // password of the .p12 files the service hands out.
+                case "ValEnc":
+                    list.Add("Cert-Validation-Key1");
+                    break;
+                case "WSEnc":
+                    list.Add("Cert-Service-Key1");
+                    break;
+                case "CertPSSComplPerm":
+                    list.Add("P12-Pass1");
+                    break;
                 case "LogsLocation":
                     list.Add("Logs");
                     list.Add("Cache");
