@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Serves the FPV web service (001_part/web, built by `dotnet build Suite.sln`) and, under /cert/,
-# the certificate service stand-in (stubs/CertificateService/web) on 127.0.0.1:
+# Serves the FPV web service (001_part/web, built by `dotnet build Suite.sln`), under /cert/ the
+# certificate service stand-in and under /eid/ the ID Austria stand-ins (stubs/*/web) on 127.0.0.1:
 # fastcgi-mono-server4 on port 9000 behind nginx on port ${FPV_PORT:-8080} (Debian packages
 # nginx-light and mono-fastcgi-server4). The SQL Server stand-in must be running (README).
 # Also creates the service's certificate (CN=FPVService, with its private key, which signs the
@@ -47,7 +47,8 @@ http {
 CONF
 # A service has no desktop: the programs it starts get no X display.
 CERTWEB=$(cd "$(dirname "$0")/../stubs/CertificateService/web" && pwd)
-env -u DISPLAY MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB",/cert:"$CERTWEB" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
+EIDWEB=$(cd "$(dirname "$0")/../stubs/EidServices/web" && pwd)
+env -u DISPLAY MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB",/cert:"$CERTWEB",/eid:"$EIDWEB" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 nginx -c "$RUN/nginx.conf" -p "$RUN"
 echo "FPV web service on http://127.0.0.1:$PORT/Service.asmx (logs in $RUN)"

@@ -58,7 +58,7 @@ public class ServiceTests
         }
     }
 
-    static int LogRows(string text) { return Convert.ToInt32(Sql("SELECT COUNT(*) FROM Systemlog WHERE Datensatz LIKE @p0", "%" + text + "%")); }
+    static int LogRows(string text) { return Convert.ToInt32(Sql("SELECT COUNT(*) FROM systemlog WHERE meldung LIKE @p0", "%" + text + "%")); }
 
     /// <summary>The service's folders, below the install root that serve.sh enters in the registry.</summary>
     static string Folder(string name)
@@ -142,7 +142,7 @@ public class ServiceTests
     {
         string text = "Prüfung gestartet " + Guid.NewGuid().ToString("N");
         Soap("CYVEFENSaveLogList", "<teilsyskenn>PPC9</teilsyskenn><antragsnr>4711</antragsnr><loglist>" + Xml("<LogList Teilsystemkennung=\"PPC9\" Version=\"2.1\"><Log Zeit=\"2026-12-14T09:01:02\" Level=\"2\" Text=\"" + text + "\" BenutzerIdentifikation=\"AP1\" /></LogList>") + "</loglist>");
-        Assert.Equal("PPC9", Sql("SELECT Methode FROM Systemlog WHERE FehlerBeschreibung = @p0 AND Datensatz = '4711' AND MessageTyp = 2 AND FehlerStacktrace = 'AP1'", text));
+        Assert.Equal("PPC9", Sql("SELECT klasse FROM systemlog WHERE applserver = @p0 AND meldung = '4711' AND logger = 2 AND meldungscode = 'AP1'", text));
     }
 
     [Fact]

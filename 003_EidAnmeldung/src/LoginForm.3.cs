@@ -67,7 +67,8 @@ public partial class LoginForm : Form
         }
 
         RegexOptions options = RegexOptions.Multiline | RegexOptions.IgnorePatternWhitespace | RegexOptions.Compiled | RegexOptions.IgnoreCase;
-        if (!Regex.Match(sTmp, @"^(?<EID_FS_ID>\d{3,7}):(?<EID_XML_BASE_64>[A-Za-z0-9+/=]+)$",  options).Success)
+        Match argument = Regex.Match(sTmp, @"^(?<EID_FS_ID>\d{3,7}):(?<EID_XML_BASE_64>[A-Za-z0-9+/=]+)$", options);
+        if (!argument.Success)
         {
             Logger.LogMessageToDatabase(_stepPosition, "Method DecodeContentByPhrase(...) with args[1] as cp1252 result does not have the correct pattern or the orign value of args[1] has been modified");
             Environment.Exit(162);
@@ -75,7 +76,8 @@ public partial class LoginForm : Form
 
         if(EidDbBase.RunWithDatabase && GetModuleLogger() == null)
         {
-            SetModuleLogger(Logger.StartSqlServerDb(sTmp));
+            // The Base64 part of the argument carries the connection string of the database.
+            SetModuleLogger(Logger.StartSqlServerDb(Encoding.UTF8.GetString(Convert.FromBase64String(argument.Groups["EID_XML_BASE_64"].Value))));
         }
 
         if(CheckIfUserIsLoggedIn().IsCompleted)

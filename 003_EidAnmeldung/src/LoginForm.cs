@@ -70,6 +70,7 @@ public sealed partial class LoginForm : Form
         int foundValue = 7; // 7 is IE7
         // see http://msdn.microsoft.com/en-us/library/ee330730.aspx for a complete list.
         using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer", RegistryKeyPermissionCheck.ReadSubTree, System.Security.AccessControl.RegistryRights.QueryValues))
+        if (rk != null) // without the key the IE7 default stays
         {
             object versionValue = rk.GetValue(@"svcVersion");
             if (versionValue == null)

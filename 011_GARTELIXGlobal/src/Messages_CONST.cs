@@ -68,7 +68,7 @@ namespace GARTELIX.Global
             public const string DATENSATZ = "@datensatz";
             public const string FEHLER_BESCHREIBUNG = "@fehlerBeschreibung";
             public const string FEHLER_STACKTRACE = "@fehlerStacktrace";
-            public const string INSERT_SYSTEMLOG = "INSERT INTO Systemlog (Zeitpunkt, Methode, MessageTyp, Datensatz, FehlerBeschreibung, FehlerStacktrace) VALUES (@zeitpunkt, @methode, @messageTyp, @datensatz, @fehlerBeschreibung, @fehlerStacktrace)";
+            public const string INSERT_SYSTEMLOG = "INSERT INTO systemlog (meldungszeitpunkt, klasse, thread, logger, meldung, applserver, meldungscode) VALUES (@zeitpunkt, @methode, '-', @messageTyp, @datensatz, @fehlerBeschreibung, @fehlerStacktrace)";
 
             public const string VORNAME = "@vorname";
             public const string ZUNAME = "@zuname";

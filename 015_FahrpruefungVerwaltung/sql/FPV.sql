@@ -27,31 +27,61 @@ GO
 INSERT INTO [dbo].[schemainfo] ([majorversion], [minorversion]) VALUES (30, 3)
 GO
 
--- System parameters by name (GlobalStatics.SYSPARAM_KEY_PRV) and subsystem (SYSPARAM_TEILSYSTEME).
+-- System parameters by name (GlobalStatics.SYSPARAM_KEY_PRV, EidCommon.NameString) and subsystem
+-- (SYSPARAM_TEILSYSTEME). EidAnmeldung reads all of them by name and wants each one set.
 CREATE TABLE [dbo].[systemparameter] (
     [systemparameterid] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [name] NVARCHAR(100) NOT NULL,
-    [teilsystem] NVARCHAR(50) NOT NULL,
-    [wert] NVARCHAR(4000) NULL
+    [teilsystem] NVARCHAR(50) NOT NULL DEFAULT N'Alle',
+    [wert] NVARCHAR(4000) NULL,
+    [beschreibung] NVARCHAR(400) NULL
 )
 GO
--- The web service's certificate (subject in LocalMachine\My), its serial and the trusted root.
+-- The web service's certificate (subject in LocalMachine\My).
 INSERT INTO [dbo].[systemparameter] ([name], [teilsystem], [wert]) VALUES (N'CERTIFICATE_SUBJECT', N'AM', N'FPVService')
 GO
-INSERT INTO [dbo].[systemparameter] ([name], [teilsystem], [wert]) VALUES (N'CERTSERIAL', N'COMMON', N'')
+-- ID Austria sign-in (EidAnmeldung): switched on, the client at the provider, the claim of the
+-- bPK, the provider's and the IdToken service's addresses, the licence and the federal state.
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'IstEidAktive', N'1')
 GO
-INSERT INTO [dbo].[systemparameter] ([name], [teilsystem], [wert]) VALUES (N'EMRCAROOTSERIAL', N'COMMON', N'')
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidClientId', N'fpv-client')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidClientSecret', N'fpv-client-secret')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidVerfahrensbereich', N'urn:pvpgvat:oidc.bpk')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidIssuerUri', N'http://localhost:8080/eid')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidAuthorizationEndpointUri', N'http://localhost:8080/eid/Authorize.ashx')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidTokenEndpointUri', N'http://localhost:8080/eid/IdTokenService.asmx')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'EidRedirectUri', N'http://localhost:8080/eid/IdTokenService.asmx')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'FsLizenznummer', N'4711')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'FsBundesland', N'1')
+GO
+-- The supervisor signed in (none: Aufsichtsperson 0).
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'Aufsichtsperson', N'0')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'Name', N'-')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'WorkstationName', N'-')
+GO
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'BenutzerId', N'0')
 GO
 
--- The log of the web service and its clients.
-CREATE TABLE [dbo].[Systemlog] (
+-- The log of the web service, its clients and EidAnmeldung.
+CREATE TABLE [dbo].[systemlog] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Zeitpunkt] DATETIME NOT NULL,
-    [Methode] NVARCHAR(200) NULL,
-    [MessageTyp] INT NOT NULL,
-    [Datensatz] NVARCHAR(4000) NULL,
-    [FehlerBeschreibung] NVARCHAR(4000) NULL,
-    [FehlerStacktrace] NVARCHAR(4000) NULL,
+    [meldungszeitpunkt] DATETIME NOT NULL,
+    [klasse] NVARCHAR(255) NULL,
+    [thread] NVARCHAR(50) NULL,
+    [logger] INT NOT NULL,
+    [meldung] NVARCHAR(2000) NULL,
+    [applserver] NVARCHAR(2000) NULL,
+    [meldungscode] NVARCHAR(2000) NULL,
     [PSUpload] BIT NOT NULL DEFAULT 0
 )
 GO
@@ -149,4 +179,23 @@ GO
 INSERT INTO [dbo].[SYSPARAM] ([ID], [TEILSYSTEM], [WERT]) VALUES (N'STANDORT_BUNDESLAND', N'EPVWFS', N'0')
 GO
 INSERT INTO [dbo].[SYSPARAM] ([ID], [TEILSYSTEM], [WERT]) VALUES (N'WFServerWebService', N'EPVWFS', N'http://localhost:8080/cert/CertificateService.asmx')
+GO
+
+-- The program's users (FPV_Benutzer) as EidAnmeldung reads them (fpv_benutzer_v), and the
+-- supervisors with the day they are valid from.
+CREATE TABLE [dbo].[FPV_Benutzer] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [Vorname] NVARCHAR(100) NULL,
+    [Zuname] NVARCHAR(100) NULL,
+    [BPK] NVARCHAR(200) NULL,
+    [IstAdmin] BIT NOT NULL DEFAULT 0,
+    [AdminUserIsUser] INT NULL
+)
+GO
+CREATE VIEW [dbo].[fpv_benutzer_v] AS SELECT [ID] AS [BenutzerID], [Vorname], [Zuname], [BPK], [IstAdmin], [AdminUserIsUser] FROM [dbo].[FPV_Benutzer]
+GO
+CREATE TABLE [dbo].[aufsichtsperson] (
+    [int_aufsicht_id] INT NOT NULL PRIMARY KEY,
+    [idat_gueltig_von] DATETIME NOT NULL
+)
 GO

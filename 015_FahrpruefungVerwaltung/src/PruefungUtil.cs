@@ -100,9 +100,22 @@ namespace FahrpruefungVerwaltung
             return result.IsSignatureValid ? string.Empty : result.ExceptionMessageSignature.Message;
         }
 
+        /// <summary>Sets the parameter; a parameter not there yet is added.</summary>
         public static void setSystemParameterValue(GlobalStatics.SYSPARAM_KEY_PRV key, GlobalStatics.SYSPARAM_TEILSYSTEME teilsystem, string value)
         {
-            new Business().UpdateSystemparameterByName(key, teilsystem, value);
+            Business business = new Business();
+            if (business.existsSystemparameter(key.ToString(), teilsystem))
+            {
+                business.UpdateSystemparameterByName(key, teilsystem, value);
+                return;
+            }
+            using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO systemparameter (name, teilsystem, wert) VALUES (@name, @teilsystem, @wert)", business.getConnection()))
+            {
+                command.Parameters.AddWithValue("@name", key.ToString());
+                command.Parameters.AddWithValue("@teilsystem", teilsystem.ToString());
+                command.Parameters.AddWithValue("@wert", value);
+                command.ExecuteNonQuery();
+            }
         }
 
         /// <summary>Closes the business layer's shared database connection.</summary>

@@ -270,7 +270,7 @@ namespace EidCommon
                 if (_fileName == null)
                 {
                     var logFile = string.Format("{0}_{1:yyyy_MM_dd}.txt", LogName, DateTime.Now);
-                    var logPath = ConfigurationManager.AppSettings[NameString.LogFileDir];
+                    var logPath = ConfigurationManager.AppSettings[NameString.LogFileDir] ?? Path.GetTempPath();
                     if (!Directory.Exists(logPath))
                     {
                         Directory.CreateDirectory(logPath);

@@ -28,7 +28,7 @@ namespace FahrpruefungVerwaltung.Global
         public const string SELECT_STRING_PRUEFUNGSSTELLE = "SELECT * FROM Pruefstelle";
 
         /// <summary>The upload of the system log is done: its rows are marked uploaded.</summary>
-        public const string UPDATE_STRING_SYSTEM_LOG = "UPDATE Systemlog SET PSUpload = 1 WHERE PSUpload = 0";
+        public const string UPDATE_STRING_SYSTEM_LOG = "UPDATE systemlog SET PSUpload = 1 WHERE PSUpload = 0";
 
         public const string SELECT_STRING_STANDORT = "SELECT Typ, Standort FROM Standort";
         public const string DELETE_STRING_STANDORT = "DELETE FROM Standort";

@@ -139,7 +139,7 @@ namespace EidCommon.Db
         public object GetSpecifiedSystemParameter(string paramKey, object defaultValue = null)
         {
             sqlConn = GetConnection();
-            String selectStatement = "SELECT name, wert FROM systemparameter WHERE name = @param";
+            String selectStatement = "SELECT wert FROM systemparameter WHERE name = @param";
             try
             {
                 SqlCommand aSqlCommand = new SqlCommand(selectStatement, sqlConn);

@@ -1,0 +1,11 @@
+using System;
+using System.Windows.Forms;
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.Run(new LoginForm());
+    }
+}
