@@ -291,8 +291,8 @@ public sealed class SqlServerConfigForm : Form
         try
         {
             Boolean value = false;
-            // The picture follows the method's return value; the ref value is not used here.
-            if (m_sqlServerBackupRestore.isRemoteConnectionEnabled(GlobalStatics.SQLEXPRESSINSTANCE_NAME, ref value))
+            // The picture follows the method's return value; the out value is not used here.
+            if (m_sqlServerBackupRestore.isRemoteConnectionEnabled(GlobalStatics.SQLEXPRESSINSTANCE_NAME, out value))
             {
                 m_PictureBoxIsEnabledSQLExpressRemoteding.Image = m_ImageList1.Images[1];
 
@@ -853,7 +853,7 @@ public sealed class SqlServerConfigForm : Form
             Boolean isEnabled = false;
             // Remote access is turned on only when it is reported as off, and it is bound to the
             // static SQL Server port.
-            if (!m_sqlServerBackupRestore.isRemoteConnectionEnabled(GlobalStatics.SQLEXPRESSINSTANCE_NAME, ref isEnabled))
+            if (!m_sqlServerBackupRestore.isRemoteConnectionEnabled(GlobalStatics.SQLEXPRESSINSTANCE_NAME, out isEnabled))
             {
                 m_sqlServerBackupRestore.enableDisableRemoteConnection(GlobalStatics.SQLEXPRESSINSTANCE_NAME, true, true, GlobalStatics.SQLServer_STATIC_PORT, isEnabled);
             }
@@ -950,7 +950,7 @@ public sealed class SqlServerConfigForm : Form
             Boolean isEnabled = false;
             // Remote access is turned off only when it is currently reported as on. Port 0 is
             // passed because no port is kept.
-            if (m_sqlServerBackupRestore.isRemoteConnectionEnabled(GlobalStatics.SQLEXPRESSINSTANCE_NAME, ref isEnabled))
+            if (m_sqlServerBackupRestore.isRemoteConnectionEnabled(GlobalStatics.SQLEXPRESSINSTANCE_NAME, out isEnabled))
             {
                 m_sqlServerBackupRestore.enableDisableRemoteConnection(GlobalStatics.SQLEXPRESSINSTANCE_NAME, false, true, 0, isEnabled);
             }

@@ -358,7 +358,16 @@ namespace GARTELIX.Global
             DOWNLOADS_ZERTIFIKAT,
             DB_SETUP_TEMP_FOLDER_OF_INSTALLER,
             SETUP_DATASRC_FOLDER,
-            Zertifikate
+            Zertifikate,
+            Remote_Upload_Records,
+            User_Data,
+            DNI,
+            Scanner,
+            Upload_PhoneRecords,
+            BACKUP,
+            Config,
+            Records,
+            Certificates
         }
 
         /// <summary>
