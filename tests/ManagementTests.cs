@@ -16,10 +16,17 @@ using Xunit;
 /// GARTELIX.Management (SqlServerConfigForm) over the SMO stand-in (WMI state file), the IIS stand-in
 /// (IIS 7 per registry) and the certificate generator stand-in. The shares need WMI, which Mono lacks.
 /// </summary>
-public class ManagementTests
+public class ManagementTests : IDisposable
 {
     static readonly string Host = Dns.GetHostName();
     static string iisConfig, wmiState;
+
+    /// <summary>The other tests keep the default stand-in files.</summary>
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("IIS_STANDIN_CONFIG", null);
+        Environment.SetEnvironmentVariable("SMO_WMI_STATE", null);
+    }
 
     static SqlServerConfigForm NewForm(string wmi, XElement binding, string sslFlags)
     {
