@@ -28,10 +28,10 @@ public class ManagementTests : IDisposable
         Environment.SetEnvironmentVariable("SMO_WMI_STATE", null);
     }
 
-    static SqlServerConfigForm NewForm(string wmi, XElement binding, string sslFlags)
+    /// <summary>The data root (registry), IIS 7, and fresh IIS and WMI stand-in files.</summary>
+    static void StandIns(string root, string wmi, XElement binding, string sslFlags)
     {
-        RegKeyWorker.setRegistryKeyValue(RegKeyWorker.REGISTRY_KEYS.REGISTRY_BASE_PATH_FPVServer, "83179907",
-            Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + @"\Records\Type3Documents");
+        RegKeyWorker.setRegistryKeyValue(RegKeyWorker.REGISTRY_KEYS.REGISTRY_BASE_PATH_FPVServer, "83179907", root);
         Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\InetStp").SetValue("MajorVersion", 7);
         iisConfig = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
         new XDocument(new XElement("iis", new XElement("applicationPools"),
@@ -42,6 +42,11 @@ public class ManagementTests : IDisposable
         wmiState = Path.GetTempFileName();
         File.WriteAllText(wmiState, wmi);
         Environment.SetEnvironmentVariable("SMO_WMI_STATE", wmiState);
+    }
+
+    static SqlServerConfigForm NewForm(string wmi, XElement binding, string sslFlags)
+    {
+        StandIns(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + @"\Records\Type3Documents", wmi, binding, sslFlags);
         return new SqlServerConfigForm(new string[0]);
     }
 
@@ -81,8 +86,7 @@ public class ManagementTests : IDisposable
     [Fact]
     public void ConfigSetsUpRemoteAccessCertificateAndHttpsBindingAndTaskTakesThemBack()
     {
-        NewForm("SQLEXPRESS.Tcp.IsEnabled=False", null, "None").Dispose();
-        RegKeyWorker.setRegistryKeyValue(RegKeyWorker.REGISTRY_KEYS.REGISTRY_BASE_PATH_FPVServer, "83179907", Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+        StandIns(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), "SQLEXPRESS.Tcp.IsEnabled=False", null, "None");
         System.Threading.Thread.Sleep(4000);
 
         RunSilent("/CONFIG");
