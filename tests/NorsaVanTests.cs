@@ -49,7 +49,7 @@ public class NorsaVanTests
     [Fact]
     public void ParserReadsEverySwitchForm()
     {
-        var args = new VELVANORCommandLineArgParser(new[] { "-u:C:\\tools\\up.exe", "-status_msg=a=b", "-h", "/CONFIG", "--i=x:y", "plain" }, true);
+        var args = new VELVANORCommandLineArgParser(new[] { "-u:C:\\tools\\up.exe", "-status_msg=a=b", "-h", "/CONFIG", "--i=x:y", "plain", "-d", "/tmp/a b.backup" }, true);
         Assert.Equal("C:\\tools\\up.exe", args["u"]);
         Assert.Equal("a=b", args["status_msg"]);
         Assert.Equal("", args["h"]);
@@ -57,6 +57,7 @@ public class NorsaVanTests
         Assert.Equal("x:y", args["i"]);
         Assert.Null(args["t"]);
         Assert.Null(args["plain"]);
+        Assert.Equal("/tmp/a b.backup", args["d"]);
         Assert.Null(new VELVANORCommandLineArgParser(new[] { "/CONFIG" }, false)["config"]);
     }
 }

@@ -142,7 +142,7 @@ public class ServiceTests
     {
         string text = "Prüfung gestartet " + Guid.NewGuid().ToString("N");
         Soap("CYVEFENSaveLogList", "<teilsyskenn>PPC9</teilsyskenn><antragsnr>4711</antragsnr><loglist>" + Xml("<LogList Teilsystemkennung=\"PPC9\" Version=\"2.1\"><Log Zeit=\"2026-12-14T09:01:02\" Level=\"2\" Text=\"" + text + "\" BenutzerIdentifikation=\"AP1\" /></LogList>") + "</loglist>");
-        Assert.Equal("PPC9", Sql("SELECT klasse FROM systemlog WHERE applserver = @p0 AND meldung = '4711' AND logger = 2 AND meldungscode = 'AP1'", text));
+        Assert.Equal("AP1", Sql("SELECT klasse FROM systemlog WHERE meldung = @p0 AND logger = 2 AND applserver = 'PPC9' AND meldungscode = '4711'", text));
     }
 
     [Fact]
@@ -156,11 +156,15 @@ public class ServiceTests
     }
 
     [Fact]
-    public void GenerateBackupChecksTheKeyAndStartsTheBackupProgram()
+    public void GenerateBackupChecksTheKeyAndBacksTheDatabaseUp()
     {
         Assert.Equal("Die Sicherung ist fehlgeschlagen: Ungültiger Transaktionsschlüssel.", Result("CYVEFENGenerateBackup", "<backupTransactionKey>falsch</backupTransactionKey>"));
-        // The backup program gets no switch it knows and no display, so it exits with 1.
-        Assert.Equal("Die Sicherung ist fehlgeschlagen:", Result("CYVEFENGenerateBackup", "<backupTransactionKey>" + BackupKey + "</backupTransactionKey>"));
+        string mark = "vor der Sicherung " + Guid.NewGuid().ToString("N");
+        Sql("INSERT INTO systemlog (meldungszeitpunkt, klasse, thread, logger, meldung) VALUES (GETDATE(), 'ServiceTests', '-', 1, @p0)", mark);
+        string file = Result("CYVEFENGenerateBackup", "<backupTransactionKey>" + BackupKey + "</backupTransactionKey>");
+        Assert.Matches(@"^\d{14}\.backup$", file);
+        // The SQL stand-in's backup is a copy of the database's SQLite file, which keeps text as UTF-8.
+        Assert.Contains(mark, Encoding.UTF8.GetString(File.ReadAllBytes(Path.Combine(Folder("USER_BACKUP_FOLDER"), file))));
     }
 
     [Fact]

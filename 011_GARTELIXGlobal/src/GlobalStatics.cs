@@ -658,7 +658,7 @@ namespace GARTELIX.Global
         /// <summary>The database the web service's backup program saves.</summary>
         public static readonly string RAWDBNAME = LocalStatics.GetSpecialData("DBConst.SPECIAL_DATA_DB_BACKUPFILENAME");
         /// <summary>The backup program beside the web service's assembly, and the process name of the database update.</summary>
-        public const string WSBACKUP_EXECUTABLE_NAME = "GARTELIXBackupRecovery.exe";
+        public const string WSBACKUP_EXECUTABLE_NAME = "WsBackup.exe";
         public const string UPDATE_FSODB_EXECUTABLE_FILENAME = "UpdateFSODB";
         public const string XSDFile_FPV_CYVEFENExamResult = "CYVEFENExamResult.xsd";
         public const string XSDFile_FPV_CYVEFENExamQuery = "CYVEFENExamQuery.xsd";

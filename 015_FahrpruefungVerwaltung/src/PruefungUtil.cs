@@ -83,7 +83,7 @@ namespace FahrpruefungVerwaltung
             LogList list = (LogList)XMLTransport.getObjectFromXMLString(logList, typeof(LogList));
             Business business = new Business();
             foreach (Log log in list)
-                business.InsertSystemlog(new ArrayList { log.Zeit, teilsystemKennung, log.Level, antragsnummer, log.Text, log.BenutzerIdentifikation });
+                business.InsertSystemlog(new ArrayList { log.Zeit, log.BenutzerIdentifikation, log.Level, log.Text, teilsystemKennung, antragsnummer });
         }
 
         /// <summary>True when the application has an exam on that date.</summary>

@@ -293,7 +293,8 @@ namespace SqlServerStandIn
                 server.AlterLogin(Name(m.Groups[1].Value), null, null); // roles are not kept: every login may do everything
             else if ((m = Regex.Match(statement, @"^(BACKUP|RESTORE)\s+DATABASE\s+(\S+)\s+(?:TO|FROM)\s+DISK\s*=\s*N?'((?:[^']|'')*)'", I)).Success)
             {
-                string name = Name(m.Groups[2].Value), file = m.Groups[3].Value.Replace("''", "'");
+                // As on Windows, '\' separates the folders of the backup file's path.
+                string name = Name(m.Groups[2].Value), file = m.Groups[3].Value.Replace("''", "'").Replace('\\', '/');
                 if (m.Groups[1].Value.Equals("BACKUP", StringComparison.OrdinalIgnoreCase)) server.Backup(name, file);
                 else server.Restore(name, file);
             }
