@@ -22,11 +22,10 @@ public class EidAnmeldungTests
         return process.ExitCode;
     }
 
-    /// <summary>No supervisor signed in, every eID parameter set (the program wants each one).</summary>
+    /// <summary>No supervisor signed in: the supervisor's rows empty, as a sign-off leaves them.</summary>
     static void NoSupervisor()
     {
-        ServiceTests.Sql("UPDATE systemparameter SET wert = '0' WHERE name IN ('Aufsichtsperson', 'BenutzerId')");
-        ServiceTests.Sql("UPDATE systemparameter SET wert = '-' WHERE name IN ('Name', 'WorkstationName', 'AnmeldeDatum', 'IstEidAnmeldung', 'BPK')");
+        ServiceTests.Sql("UPDATE systemparameter SET wert = '' WHERE name IN ('Aufsichtsperson', 'BenutzerId', 'Name', 'WorkstationName', 'AnmeldeDatum', 'IstEidAnmeldung', 'BPK')");
     }
 
     static string Parameter(string name) { return (string)ServiceTests.Sql("SELECT wert FROM systemparameter WHERE name = @p0", name); }
@@ -82,5 +81,11 @@ public class EidAnmeldungTests
         Assert.Equal("_IdManager", Parameter("IstEidAnmeldung"));
         Assert.StartsWith("MUSTER, Bpk: ", Parameter("Name"));
         Assert.Equal(Environment.MachineName, Parameter("WorkstationName"));
+
+        // The same supervisor again: signed off (0, the rows emptied); a sign-in after it works.
+        Assert.Equal(0, Exit(NorsaVanTests.Mono("EidCallback.exe", callback(known))));
+        Assert.Equal("", Parameter("BenutzerId"));
+        Assert.Equal(0, Exit(NorsaVanTests.Mono("EidCallback.exe", callback(known))));
+        Assert.Equal(id.ToString(), Parameter("BenutzerId"));
     }
 }

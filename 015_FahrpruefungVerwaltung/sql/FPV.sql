@@ -28,7 +28,7 @@ INSERT INTO [dbo].[schemainfo] ([majorversion], [minorversion]) VALUES (30, 3)
 GO
 
 -- System parameters by name (GlobalStatics.SYSPARAM_KEY_PRV, EidCommon.NameString) and subsystem
--- (SYSPARAM_TEILSYSTEME). EidAnmeldung reads all of them by name and wants each one set.
+-- (SYSPARAM_TEILSYSTEME).
 CREATE TABLE [dbo].[systemparameter] (
     [systemparameterid] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [name] NVARCHAR(100) NOT NULL,
@@ -62,14 +62,14 @@ INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'FsLizenznummer', 
 GO
 INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'FsBundesland', N'1')
 GO
--- The supervisor signed in (none: Aufsichtsperson 0).
-INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'Aufsichtsperson', N'0')
+-- The supervisor signed in, which EidAnmeldung updates (empty while none is, as a sign-off leaves them).
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'Aufsichtsperson', N'')
 GO
-INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'Name', N'-')
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'Name', N'')
 GO
-INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'WorkstationName', N'-')
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'WorkstationName', N'')
 GO
-INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'BenutzerId', N'0')
+INSERT INTO [dbo].[systemparameter] ([name], [wert]) VALUES (N'BenutzerId', N'')
 GO
 
 -- The log of the web service, its clients and EidAnmeldung.

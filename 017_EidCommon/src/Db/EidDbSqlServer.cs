@@ -108,7 +108,9 @@ namespace EidCommon.Db
 
         private Dictionary<string, string> ConvertDataTableToDictionary(DataTable dt)
         {
-            return dt.AsEnumerable().ToDictionary<DataRow, string, string>(dr => dr.Field<string>("name"), dr => dr.Field<string>("wert"));
+            // Only the eID parameters (IstEidAktive, Eid*, Fs*): the table also keeps the supervisor's rows, which a sign-off empties.
+            return dt.AsEnumerable().Where(dr => dr.Field<string>("name") == NameString.IstEidAktive || dr.Field<string>("name").StartsWith("Eid") || dr.Field<string>("name").StartsWith("Fs"))
+                .ToDictionary<DataRow, string, string>(dr => dr.Field<string>("name"), dr => dr.Field<string>("wert"));
         }
 
         public bool ExistsSystemparameter(string paramKey)
