@@ -60,6 +60,17 @@ public class LibraryTests
     }
 
     [Fact]
+    public void ExampleEndsWithOneWhenTheCopyToTheDestinationFails()
+    {
+        string source = Path.GetTempFileName(), missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "x.bin");
+        using (var example = NorsaVanTests.Mono("QuataNiaExample.exe", "\"" + source + "\" \"" + missing + "\""))
+        {
+            Assert.True(example.WaitForExit(60000));
+            Assert.Equal(1, example.ExitCode);
+        }
+    }
+
+    [Fact]
     public void ClientSettingsControlShowsTheFileAndSavesEditsBack()
     {
         string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");

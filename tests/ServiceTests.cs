@@ -146,7 +146,7 @@ public class ServiceTests
     }
 
     [Fact]
-    public void IsSignatureOkAcceptsTheServicesSignatureOnly()
+    public void IsSignatureOkAcceptsAnUnchangedSignedStringOnly()
     {
         string signed = Result("CYVEFENGetExamCandidatesList", "<teilsyskenn>PPC1</teilsyskenn><versnr>1</versnr><code>1</code>");
         Assert.Equal("", Result("CYVEFENIsSignatureOK", "<signedString>" + signed + "</signedString>"));

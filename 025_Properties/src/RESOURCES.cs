@@ -22,7 +22,7 @@ internal static class RESOURCES
 	public const string BACKUP_PARAMETER_2 = "-BACKUP [-PATH:<Ordner>] [-COUNT:<Anzahl>] - sichert in den Ordner (sonst den Backup-Ordner) und behält höchstens <Anzahl> Sicherungen (Standard 10)";
 	public const string BACKUP_PARAMETER_3 = "-RECOVERY:<Datei> [-PATH:<Ordner>] - stellt die Datenbank aus der Datei wieder her (Datenbankdateien im Ordner, sonst im Data-Ordner)";
 	public const string BACKUP_PARAMETER_4 = "-AUTOMODE - legt die benötigten Anmeldungen an und deaktiviert alle anderen";
-	public const string BACKUP_PARAMETER_5 = "Rückgabewert: 0 bei Erfolg, 1 bei einem Fehler";
+	public const string BACKUP_PARAMETER_5 = "Rückgabewert: 1, wenn die Wiederherstellung fehlschlägt oder der Zielordner auf einem Netzlaufwerk liegt, sonst 0 (-BACKUP auch nach einer fehlgeschlagenen Sicherung)";
 
 	// Captions
 	public const string INFORMATION = "Information";

@@ -20,7 +20,8 @@ public static class ClientSettingsExample
         Form form = new Form { Text = settingsFile, ClientSize = new Size(control.Width, control.Height + 40) };
         form.Controls.Add(control);
         form.Controls.Add(save);
-        control.initClientSettings(settings);
+        // Where the message loop runs, so the control's server search ends on the window's thread.
+        form.Load += (sender, e) => control.initClientSettings(settings);
         save.Click += (sender, e) =>
         {
             form.ValidateChildren();

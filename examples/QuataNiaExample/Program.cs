@@ -23,7 +23,9 @@ static class Program
         manager.downloadFileFinished += (wasDownloadOK, requestFiles) =>
         {
             RequestFile request = (RequestFile)requestFiles[0];
-            Console.WriteLine(wasDownloadOK ? "downloaded: " + request.DestinationFilePath : "failed: " + request.Ex.Message);
+            // A failed copy to the destination leaves Ex unset.
+            Console.WriteLine(wasDownloadOK ? "downloaded: " + request.DestinationFilePath
+                : "failed: " + (request.Ex != null ? request.Ex.Message : "not copied to " + request.DestinationFilePath));
             exitCode = wasDownloadOK ? 0 : 1;
             form.Close();
         };
