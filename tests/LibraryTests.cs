@@ -80,13 +80,8 @@ public class LibraryTests
             form.Show();
             TextBox database = FoundationTests.Find<TextBox>(form, "tb_Database");
             Assert.Equal("FPV", database.Text);
-            // Edit two boxes; leaving a box writes it into the settings (WriteValue: Mono gives a form
-            // shown by a test no focus, so no validation runs).
             database.Text = "FPV2";
-            database.DataBindings["Text"].WriteValue();
-            TextBox user = FoundationTests.Find<TextBox>(form, "tb_User");
-            user.Text = "admin";
-            user.DataBindings["Text"].WriteValue();
+            FoundationTests.Find<TextBox>(form, "tb_User").Text = "admin";
             Assert.Equal(new[] { "Saved." }, DBVerbindungsTestTests.WithDialogs(FoundationTests.Find<Button>(form, "save").PerformClick));
         }
         var loaded = new ClientSettings();
