@@ -157,7 +157,7 @@ public sealed class UpdaterForm : Form
 
                 if (!string.IsNullOrEmpty(this.installerExeToRunFilePath))
                 {
-                    strArguments = " --p=" + this.installerExeToRunFilePath + " ";
+                    strArguments = " --p=\"" + this.installerExeToRunFilePath + "\" ";
 
                     LogMessage("File path and args are: " + strArguments);
                     LogMessage("Current directory is: " + Application.StartupPath);
@@ -165,8 +165,8 @@ public sealed class UpdaterForm : Form
 
                 // The update program gets --r, --a with this updater's folder, and --p only when
                 // -i was given.
-                this.process = this.restartApplicationAfterUpdate ? Process.Start(this.updateExecFilePath, "--r=true --a=" + Application.StartupPath + " " + strArguments) :
-                                                               Process.Start(this.updateExecFilePath, "--r=false --a=" + Application.StartupPath + " " + strArguments);
+                this.process = this.restartApplicationAfterUpdate ? Process.Start(this.updateExecFilePath, "--r=true --a=\"" + Application.StartupPath + "\" " + strArguments) :
+                                                               Process.Start(this.updateExecFilePath, "--r=false --a=\"" + Application.StartupPath + "\" " + strArguments);
 
                 int count = 0;
 
