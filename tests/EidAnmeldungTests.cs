@@ -75,6 +75,11 @@ public class EidAnmeldungTests
         // A person the program does not know as supervisor: 200, the bPK is kept.
         Assert.Equal(200, Exit(NorsaVanTests.Mono("EidCallback.exe", callback(unknown))));
         Assert.Equal(unknown, Parameter("BPK"));
+        // A token body with URL-safe base64 characters ("~~~" gives "-") is read the same way.
+        Assert.Equal(200, Exit(NorsaVanTests.Mono("EidCallback.exe", callback(unknown + "~~~~~"))));
+        // A code the token service refuses: 122, and the stored supervisor rows stay as they were.
+        Assert.Equal(122, Exit(NorsaVanTests.Mono("EidCallback.exe", callback(unknown).Replace("?code=", "?code=!!"))));
+        Assert.Equal(unknown + "~~~~~", Parameter("BPK"));
 
         Assert.Equal(0, Exit(NorsaVanTests.Mono("EidCallback.exe", callback(known))));
         Assert.Equal(id.ToString(), Parameter("BenutzerId"));

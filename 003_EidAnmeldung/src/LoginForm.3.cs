@@ -148,6 +148,7 @@ public partial class LoginForm : Form
                     catch(Exception ex)
                     {
                         Logger.LogExceptionToDatabase(_stepPosition, ex);
+                        sData = null;
                     }
 
                     int exitStatus = ParseAndSetSystemParametersOfAufsichtsperson(sData);
@@ -440,7 +441,7 @@ public partial class LoginForm : Form
             string[] parts = json.Split('.');
             if (parts.Length > 1)
             {
-                string base64EncodedBody = parts[1].Trim().Replace(' ', '+');
+                string base64EncodedBody = parts[1].Trim().Replace(' ', '+').Replace('-', '+').Replace('_', '/');
                 if ((base64EncodedBody.Length % 4) > 0)
                 {
                     base64EncodedBody = base64EncodedBody.PadRight(base64EncodedBody.Length + 4 - (base64EncodedBody.Length % 4), '=');
