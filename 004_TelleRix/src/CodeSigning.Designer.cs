@@ -178,6 +178,8 @@ namespace TelleRix
                             }                            
                         }
                         resultList.Add(result);
+                        if (isCmdLineMode && !result.isOK)
+                            errorFound = true;
                         if (!isCmdLineMode)
                             addResultToResultListView(result);
                         else
