@@ -149,7 +149,8 @@ namespace TelleRix.ZIP {
                 using (MemoryStream outStreamMEM = new MemoryStream()) {
 					ZIPArchivUtility zU = new ZIPArchivUtility(outStreamMEM, 9);
 					zU.setZipFilePassword(zipFilePassword);
-                    zU.addFileToZip(contentFileFullPathName, fileNameInZip);
+                    if (!zU.addFileToZip(contentFileFullPathName, fileNameInZip))
+                        return false;
 					zU.finishZip();
 
 					byte[] encryptedFile = AESEncryptor.Encrypt(outStreamMEM.ToArray());
@@ -228,8 +229,9 @@ namespace TelleRix.ZIP {
 							try
 							{
 								zFile.Password = pw;
-								if (zFile.ContainsEntry(fileNameInZip))
-									zFile[fileNameInZip].Extract(fsNewOUT);
+								if (!zFile.ContainsEntry(fileNameInZip))
+									break;
+								zFile[fileNameInZip].Extract(fsNewOUT);
 
 								LAST_FOUND_TABLEINDEX_PASSWORD = pw;
 								System.GC.Collect();
@@ -276,8 +278,9 @@ namespace TelleRix.ZIP {
 						try
 						{
 							zFile.Password = pw;
-							if (zFile.ContainsEntry(fileNameInZip))
-								zFile[fileNameInZip].Extract(msOut);
+							if (!zFile.ContainsEntry(fileNameInZip))
+								break;
+							zFile[fileNameInZip].Extract(msOut);
 
 							retbuff = msOut.ToArray();
 
@@ -355,6 +358,8 @@ namespace TelleRix.ZIP {
 							zFile.Password = password;
 
 						zFile.CaseSensitiveRetrieval = caseSensitive;
+						if (overwriteExistingTarget)
+							zFile.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
 						zFile.ExtractAll(targetPath);
                         return true;
                     }
