@@ -1193,11 +1193,13 @@ public sealed class SqlServerConfigForm : Form
             if (m_ArgList["CONFIG"] != null)
             {
                 commitPathsToFile();
+                writeLogToFile();
                 System.Environment.Exit(0);
             }
             else if (m_ArgList["TASK"] != null)
             {
                 setAllDirectoriesForSharingAndDataDirectories(true);
+                writeLogToFile();
                 System.Environment.Exit(0);
             }
             else
