@@ -863,7 +863,7 @@ using System.Management;
             // such as object[] or Component[].
             privColObj.CopyTo(array, index);
             int nCtr;
-            for (nCtr = 0; nCtr < array.Length; nCtr++)
+            for (nCtr = index; nCtr < index + privColObj.Count; nCtr++)
                 array.SetValue(new WmiInstance(((ManagementObject)(array.GetValue(nCtr)))), nCtr);
         }
         /// <summary>
