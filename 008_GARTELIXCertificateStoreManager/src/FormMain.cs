@@ -130,10 +130,10 @@ namespace GARTELIX.CertificateStoreManager
             X509Certificate2 cert;
             DirectoryInfo dir = new DirectoryInfo(dirString);
 
-            if (File.Exists(dir + "CommPortal-ProcessManager-WorkflowManager_WorkflowPlugin_Test.pfx"))
+            if (File.Exists(Path.Combine(dir.FullName, "CommPortal-ProcessManager-WorkflowManager_WorkflowPlugin_Test.pfx")))
             {
                 X509Certificate2 certTest = new X509Certificate2();
-                certTest.Import(dir + "CommPortal-ProcessManager-WorkflowManager_WorkflowPlugin_Test.pfx"
+                certTest.Import(Path.Combine(dir.FullName, "CommPortal-ProcessManager-WorkflowManager_WorkflowPlugin_Test.pfx")
                     , string.Empty, X509KeyStorageFlags.MachineKeySet
                         | X509KeyStorageFlags.Exportable
                         | X509KeyStorageFlags.PersistKeySet);
@@ -145,7 +145,7 @@ namespace GARTELIX.CertificateStoreManager
                 MessageBox.Show("Zuerst sind die QSig and Authentification Zertifikate zu laden!", "Korrekte Anforderungen nicht erfüllt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            foreach (FileInfo file in dir.GetFiles("*.cer"))
+            foreach (FileInfo file in dir.GetFiles())
             {
                 if (file.Extension.ToLower().EndsWith(".cer") || file.Extension.ToLower().EndsWith(".pfx"))
                 {
