@@ -590,7 +590,7 @@ namespace GARTELIX.XML_FV.CYVEFENChangedQueryList {
         
         public bool Remove(int index) {
         bool obj = this.RichtigCollection[index];
-            this.RichtigCollection.Remove(obj);
+            this.RichtigCollection.RemoveAt(index);
             return obj;
         }
         
