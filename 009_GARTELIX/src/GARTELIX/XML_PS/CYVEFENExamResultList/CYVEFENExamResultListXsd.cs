@@ -334,7 +334,7 @@ namespace GARTELIX.XML_PS.CYVEFENExamResultList {
         public bool Remove(int index) {
             // Throws ArgumentOutOfRangeException for an index outside 0 to Count - 1.
             bool value = this.RichtigCollection[index];
-            this.RichtigCollection.Remove(value);
+            this.RichtigCollection.RemoveAt(index);
             return value;
         }
         
