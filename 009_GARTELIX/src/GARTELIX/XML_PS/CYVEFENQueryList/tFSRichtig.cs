@@ -43,7 +43,7 @@ namespace GARTELIX.XML_PS.CYVEFENQueryList
 		
 		public bool Remove(int index) {
 			bool obj = (bool)this.RichtigCollection[index];
-			this.RichtigCollection.Remove(obj);
+			this.RichtigCollection.RemoveAt(index);
 			return obj;
 		}
 		
