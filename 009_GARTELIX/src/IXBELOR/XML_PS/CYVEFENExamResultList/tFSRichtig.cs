@@ -62,7 +62,7 @@ namespace IXBELOR.XML_PS.CYVEFENExamResultList
 		public bool Remove(int index)
 		{
 			bool tmp = this.RichtigCollection[index];
-			this.RichtigCollection.Remove(tmp);
+			this.RichtigCollection.RemoveAt(index);
 			return tmp;
 		}
 
