@@ -583,7 +583,7 @@ namespace ZENTELIX.XML_FPV.CYVEFENExamQuery {
         /// </summary>
         public bool Remove(int index) {
             bool tmp = this.RichtigCollection[index];
-            this.RichtigCollection.Remove(tmp);
+            this.RichtigCollection.RemoveAt(index);
             return tmp;
         }
         public void Remove(object obj) {
