@@ -80,7 +80,7 @@ namespace ZENTELIX.XML_FPV.CYVEFENExamResult
         public bool Remove(int index)
         {
             bool obj = this.RichtigCollection[index];
-            this.RichtigCollection.Remove(obj);
+            this.RichtigCollection.RemoveAt(index);
             return obj;
         }
 
