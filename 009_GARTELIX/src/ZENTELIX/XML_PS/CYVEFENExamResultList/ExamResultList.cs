@@ -640,7 +640,7 @@ namespace ZENTELIX.XML_PS.CYVEFENExamResultList {
         }
         public bool Remove(int index) {
             bool obj = this.RichtigCollection[index];
-            this.RichtigCollection.Remove(obj);
+            this.RichtigCollection.RemoveAt(index);
             return obj;
         }
         /// <summary>
