@@ -13,7 +13,7 @@ namespace GARTELIX.Global
         #region private methods
         private static void createEvenLogger()
         {
-            _eventLog = new EventLog(string.Empty, "FPVServerServiceLogger", "FPVServerServiceLogger");
+            _eventLog = new EventLog(string.Empty, ".", "FPVServerServiceLogger");
         }
 
         /// <summary>
