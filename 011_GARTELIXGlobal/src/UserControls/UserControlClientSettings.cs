@@ -86,8 +86,8 @@ namespace GARTELIX.Global.UserControls
         {
             try
             {
-                // Runs off the UI thread. On failure the field keeps its previous value, and a
-                // null list makes the completion handler skip the update.
+                // Runs off the UI thread. On failure the field keeps its previous value, and with a
+                // null list the completion handler only restores the server box.
                 _clientSqlServerInstances = new SqlServerBackup().FindSQLServerInstancesInNetwork(GlobalStatics.SQLEXPRESSINSTANCE_NAME, true);
             }
             catch { }
@@ -97,6 +97,12 @@ namespace GARTELIX.Global.UserControls
         {
             if (_clientSqlServerInstances != null)
                 updateComboBoxAvailableSqlServer();
+            else
+            {
+                progressBar1.Visible = label10.Visible = false;
+                comboBox1.Enabled = true;
+                comboBox1.BringToFront();
+            }
         }
 
         private void updateComboBoxAvailableSqlServer()
