@@ -95,8 +95,8 @@ namespace QuataNia
                     // delete the existing file
                     try
                     {
-                        // overwriteExistingFile only controls this delete. The Copy below
-                        // overwrites anyway.
+                        // overwriteExistingFile controls this delete and whether the Copy below
+                        // may overwrite.
                         if (File.Exists(destinationFilePath) == true)
                         {
                             if (overwriteExistingFile == true)
@@ -107,7 +107,7 @@ namespace QuataNia
                     }
                     catch { }
 
-                    File.Copy(tempDownloadPath, destinationFilePath, true);
+                    File.Copy(tempDownloadPath, destinationFilePath, overwriteExistingFile);
                     File.Delete(tempDownloadPath);
 
                     // The temp path is cleared, so the next call to getTempDownloadFilePath makes
