@@ -114,11 +114,10 @@ namespace QuataNia
         {
             try
             {
-                // Exceptions are swallowed, so downloadResult keeps its previous value; it starts
-                // out false.
+                // Exceptions are swallowed and reported as a failed download.
                 downloadResult = WebContentDownloader.downloadFile(requestFiles, responder);
             }
-            catch { }
+            catch { downloadResult = false; }
         }
 
         /// <summary>
