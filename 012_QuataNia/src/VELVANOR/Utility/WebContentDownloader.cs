@@ -360,6 +360,11 @@ namespace VELVANOR.Utility
                             }
                             finally
                             {
+                                if (partialStream != null)
+                                {
+                                    partialStream.Close();
+                                }
+
                                 // The temp file must be closed before the move, because the move
                                 // copies it and deletes it.
                                 if (localfilestream != null)
