@@ -931,7 +931,7 @@ namespace BRARENEX.SQLServerBackupRestore
 			try
 			{
 
-				if (!string.IsNullOrEmpty(sqlServerAdminUser) && !string.IsNullOrEmpty(sqlServerAdminPassword))
+				if (useTrustedConnectionForBackup || (!string.IsNullOrEmpty(sqlServerAdminUser) && !string.IsNullOrEmpty(sqlServerAdminPassword)))
 				{
 					server.ConnectionContext.Connect();
 
@@ -939,7 +939,7 @@ namespace BRARENEX.SQLServerBackupRestore
 
 
 					//change server security
-					if (changeServerSecurityToMixed(server, ServerLoginMode.Mixed))
+					if (!string.IsNullOrEmpty(sqlServerAdminUser) && !string.IsNullOrEmpty(sqlServerAdminPassword) && changeServerSecurityToMixed(server, ServerLoginMode.Mixed))
 					{
 						//restart service
 						Logger.LogActivity("createOrEnableSQLServerLogin: server security changed, restarting service...");
@@ -1109,7 +1109,7 @@ namespace BRARENEX.SQLServerBackupRestore
 					catch (Exception ex)
 					{
 						Logger.LogException(ex);
-						if (disable)
+						if (disable && deleteIfDisableIsNotAllowed)
 						{
 							try
 							{
@@ -1681,8 +1681,8 @@ namespace BRARENEX.SQLServerBackupRestore
 
 				if (regKeyPath == string.Empty) throw new Exception("No MsSql instances lookup key was found in the registry.");
 
-				this.WriteInX64Hive(regKeyPath, "ForceEncryption", Convert.ToInt32(SSLActive), false);
-				this.WriteInX64Hive(regKeyPath, "Certificate", (SSLActive) ? certificate_thumbprint : string.Empty, true);
+				if (!this.WriteInX64Hive(regKeyPath, "ForceEncryption", Convert.ToInt32(SSLActive), false)) result = false;
+				if (!this.WriteInX64Hive(regKeyPath, "Certificate", (SSLActive) ? certificate_thumbprint : string.Empty, true)) result = false;
 
 			}
 			catch (Exception ex)
