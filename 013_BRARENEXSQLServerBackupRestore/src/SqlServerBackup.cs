@@ -297,7 +297,7 @@ namespace BRARENEX.SQLServerBackupRestore
             directorySecurity_GroupEveryoneOrAuthenticatedUser.AddAccessRule(new FileSystemAccessRule(account, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
             try
             {
-                string groupVisinAllLanguages = new SecurityIdentifier("S-1-1-0").Translate(typeof(NTAccount)).Value;
+                string groupVisinAllLanguages = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null).Translate(typeof(NTAccount)).Value;
 
                 directorySecurity_GroupEveryoneOrAuthenticatedUser.AddAccessRule(new FileSystemAccessRule(groupVisinAllLanguages, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
                 directorySecurity_GroupEveryoneOrAuthenticatedUser.AddAccessRule(new FileSystemAccessRule(groupVisinAllLanguages, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow));
@@ -738,22 +738,26 @@ namespace BRARENEX.SQLServerBackupRestore
                     Logger.LogActivity("set login mode complete, now reconnect");
                     server = getServer(serverName, useTrustedConnectionForBackup, sqlServerAdminUser, sqlServerAdminPassword);
                     server.ConnectionContext.Connect();
+                }
+                if (!server.ConnectionContext.IsOpen)
+                {
+                    server.ConnectionContext.Connect();
+                }
 
-                    if (server.Logins != null)
+                if (server.Logins != null)
+                {
+                    foreach (Login curLogin in server.Logins)
                     {
-                        foreach (Login curLogin in server.Logins)
+                        if (curLogin.Name.ToLower().Trim() == newUser_Name.ToLower().Trim())
                         {
-                            if (curLogin.Name.ToLower().Trim() == newUser_Name.ToLower().Trim())
+                            login = curLogin;
+                            if (curLogin.IsDisabled)
                             {
-                                login = curLogin;
-                                if (curLogin.IsDisabled)
-                                {
-                                    curLogin.Enable();
-                                }
-                                curLogin.ChangePassword(newUser_Password);
-                                curLogin.Alter();
-                                break;
+                                curLogin.Enable();
                             }
+                            curLogin.ChangePassword(newUser_Password);
+                            curLogin.Alter();
+                            break;
                         }
                     }
                 }
@@ -895,7 +899,7 @@ namespace BRARENEX.SQLServerBackupRestore
                     catch (Exception excp)
                     {
                         Logger.LogException(excp);
-                        if (disable)
+                        if (disable && deleteIfDisableIsNotAllowed)
                         {
                             try
                             {
@@ -1273,7 +1277,7 @@ namespace BRARENEX.SQLServerBackupRestore
             {
                 try
                 {//Create Login, Map User
-                    createOrEnableSQLServerLogin(serverName, false, backupUser, backupPassword, dbServerUser, dbServerPassword, Microsoft.SqlServer.Management.Smo.LoginType.SqlLogin, databaseName, LoginCreateOptions.None, null);
+                    createOrEnableSQLServerLogin(serverName, string.IsNullOrEmpty(backupUser), backupUser, backupPassword, dbServerUser, dbServerPassword, Microsoft.SqlServer.Management.Smo.LoginType.SqlLogin, databaseName, LoginCreateOptions.None, null);
                 }
                 catch (Exception excp)
                 {
@@ -1342,6 +1346,7 @@ namespace BRARENEX.SQLServerBackupRestore
                 , new TransactionOptions() { IsolationLevel = System.Transactions.IsolationLevel.ReadCommitted, Timeout = TimeSpan.FromMinutes(300) });
             try
             {
+                server.ConnectionContext.SqlConnectionObject.EnlistTransaction(System.Transactions.Transaction.Current);
                 server.ConnectionContext.ExecuteNonQuery(cmdText);
                 transactionScope.Complete();
                 Logger.LogActivity("_executeUpgradeScript completed");
