@@ -324,7 +324,7 @@ namespace Acme.Global
 			{
 				try
 				{
-					object obj = new SqlCommand($"SELECT KEY_NAME();", sqlConnection).ExecuteScalar();
+					object obj = new SqlCommand($"SELECT TOP 1 key_name FROM sys.openkeys WHERE database_id = DB_ID();", sqlConnection).ExecuteScalar();
 
 					// A DBNull result formats as an empty string, so it counts as not open.
 					return obj != null && !string.IsNullOrWhiteSpace($"{obj}");
