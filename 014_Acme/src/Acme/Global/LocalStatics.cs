@@ -269,7 +269,14 @@ namespace Acme.Global
 				service.Refresh();
 				if (needsToStart)
 				{
-					service.Start();
+					if (service.Status == ServiceControllerStatus.Paused)
+					{
+						service.Continue();
+					}
+					else
+					{
+						service.Start();
+					}
 				}
 
 				// Each wait has its own 5-second limit, so a stopping service can take about 10

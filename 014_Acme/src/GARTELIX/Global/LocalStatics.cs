@@ -415,7 +415,14 @@ namespace GARTELIX.Global
                 sc.Refresh();
                 if (start)
                 {
-                    sc.Start();
+                    if (sc.Status == ServiceControllerStatus.Paused)
+                    {
+                        sc.Continue();
+                    }
+                    else
+                    {
+                        sc.Start();
+                    }
                 }
                 // If Running is not reached in time, WaitForStatus throws, and the method reports
                 // false with the exception text in error.
