@@ -757,10 +757,9 @@ namespace FahrpruefungVerwaltung
             if (string.IsNullOrEmpty(pTheorieID)) return false;
             try
             {
-                // The query returns the PT_ID, so the check for "1" only succeeds when the
-                // requested id is itself 1. Any other id that has a supervisor still returns
-                // false.
-                SqlCommand cmd = new SqlCommand("SELECT Top(1) PT_ID FROM Pruefung_Theorie WHERE (PT_ID = @PT_ID AND Aufsichtsperson_ID > 0)", getConnection());
+                // The query returns 1 when a matching row exists, so the check for "1" succeeds
+                // for any id that has a supervisor assigned.
+                SqlCommand cmd = new SqlCommand("SELECT Top(1) 1 FROM Pruefung_Theorie WHERE (PT_ID = @PT_ID AND Aufsichtsperson_ID > 0)", getConnection());
                 // The id is passed as a string, so SQL Server converts it when comparing it with
                 // PT_ID. Conversion errors are swallowed by the catch.
                 cmd.Parameters.AddWithValue("@PT_ID", pTheorieID);
