@@ -55,7 +55,7 @@ namespace FahrpruefungVerwaltung
                         catch
                         {
                         }
-                        kandidat.Termin = new DateTime(kandidat.Termin.Year, kandidat.Termin.Month, kandidat.Termin.Day, kandidat.Termin.Hour, kandidat.Termin.Minute, minute);
+                        kandidat.Termin = new DateTime(kandidat.Termin.Year, kandidat.Termin.Month, kandidat.Termin.Day, kandidat.Termin.Hour, minute, kandidat.Termin.Second);
                     }
                     catch 
                     { 
@@ -291,7 +291,7 @@ namespace FahrpruefungVerwaltung
                                     " SET FKStatus = @statusid";
                         if (String.IsNullOrEmpty(pStatus))
                         {
-                            query += @", PTBegin = @ptBegin";
+                            query += @", PTBegin = GETDATE()";
                         }
                         query += " WHERE PTheorie_ID = @ptid";
 
