@@ -79,11 +79,14 @@ namespace FahrpruefungVerwaltung
 				this._frages.Clear();
 				this.getDBFragen(pruefungsTermin, isDgsPruefung);
 
-				// The draw must yield exactly easy + medium + hard questions. This inner loop has
-				// no limit of its own, so entries whose counts never sum to that total keep it
-				// running.
+				// The draw must yield exactly easy + medium + hard questions. Each redraw here
+				// counts against the same limit of 500 attempts.
 				while(this._frages.Count != (this._gruppe22+this._gruppe23+this._gruppe27))
 				{
+					numOfLoops++;
+					if(numOfLoops > 500){
+						throw new Exception("Nach 500 Versuchen noch keine gültige Prüfung gefunden.");
+					}
 					this._frages.Clear();
 					this.getDBFragen(pruefungsTermin, isDgsPruefung);
 				}
