@@ -48,7 +48,7 @@ namespace FahrpruefungVerwaltung
 
 		/// <summary>
 		/// Picks this entry's count of distinct random questions from its pool. With fewer distinct
-		/// questions in the pool than the count, the loop never ends.
+		/// questions in the pool than the count, only as many as the pool holds are returned.
 		/// </summary>
 		public ArrayList GetFragenFromEntry(DateTime pruefungsTermin, bool isDgsPruefung)
 		{
@@ -63,8 +63,16 @@ namespace FahrpruefungVerwaltung
 			bool gefunden;
 			// Seeded from the clock, so calls within the same tick can produce the same sequence.
 			Random rnd = new Random((int)DateTime.Now.Ticks);
+			ArrayList distinctIds = new ArrayList();
+			foreach(Frage poolFrage in this._frages)
+			{
+				if(!distinctIds.Contains(poolFrage.Id))
+				{
+					distinctIds.Add(poolFrage.Id);
+				}
+			}
 			
-			for(counter=0;counter<this._anzahl;counter++)
+			for(counter=0;counter<this._anzahl && counter<distinctIds.Count;counter++)
 			{
 				temp	= (Frage)this._frages[rnd.Next(0, this._frages.Count)];
 				gefunden = false;
