@@ -71,6 +71,8 @@ namespace EidCommon.Db
                 SqlCommand cmd = new SqlCommand(queryString, conn);
                 cmd.Parameters.Add("datum", SqlDbType.DateTime).Value
                     = DateTime.Parse(parameters[0].ToString());
+                cmd.Parameters.Add("systemId", SqlDbType.Int).Value
+                    = DBNull.Value;
                 cmd.Parameters.Add("host", SqlDbType.VarChar).Value
                     = LimitByteLenght(parameters[1].ToString().Trim(), 255);
                 cmd.Parameters.Add("msg_code", SqlDbType.Int).Value
