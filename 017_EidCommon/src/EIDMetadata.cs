@@ -161,7 +161,7 @@ namespace EidCommon
 
         public string GetPostBody(string code)
         {
-            return "code=" + code + "&grant_type=" + GrantType + "&client_secret=" + ClientSecret + "&redirect_uri=" + RedirectUri + "&client_id=" + ClientId + "&response_type=" + ResponseType;
+            return "code=" + Uri.EscapeDataString(code ?? string.Empty) + "&grant_type=" + Uri.EscapeDataString(GrantType ?? string.Empty) + "&client_secret=" + Uri.EscapeDataString(ClientSecret ?? string.Empty) + "&redirect_uri=" + Uri.EscapeDataString(RedirectUri ?? string.Empty) + "&client_id=" + Uri.EscapeDataString(ClientId ?? string.Empty) + "&response_type=" + Uri.EscapeDataString(ResponseType ?? string.Empty);
         }
     }
 }
