@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using EidCommon.Db;
 using System.Configuration;
 using System.Security.Cryptography;
+using System.Net;
 
 namespace EidCommon
 {
@@ -162,9 +163,9 @@ namespace EidCommon
         /// </summary>
         public string GetPostBody(string code)
         {
-            return "code=" + code + "&grant_type=" + GrantType
-                + "&client_secret=" + ClientSecret + "&redirect_uri=" + RedirectUri
-                + "&client_id=" + ClientId + "&response_type=" + ResponseType;
+            return "code=" + WebUtility.UrlEncode(code) + "&grant_type=" + WebUtility.UrlEncode(GrantType)
+                + "&client_secret=" + WebUtility.UrlEncode(ClientSecret) + "&redirect_uri=" + WebUtility.UrlEncode(RedirectUri)
+                + "&client_id=" + WebUtility.UrlEncode(ClientId) + "&response_type=" + WebUtility.UrlEncode(ResponseType);
         }
     }
 }
