@@ -27,6 +27,8 @@ namespace EidCommon
 
         static string _LogFileName;
         static string _LogInstanceName;
+        [ThreadStatic]
+        static bool _LogFileFallbackActive;
         #endregion Attribute
 
         #region Properties
@@ -222,7 +224,18 @@ namespace EidCommon
             }
             catch (Exception ex)
             {
-                LogExceptionToDatabase("Logger_IOException_LogMessageToFile", ex);
+                if (!_LogFileFallbackActive)
+                {
+                    _LogFileFallbackActive = true;
+                    try
+                    {
+                        LogExceptionToDatabase("Logger_IOException_LogMessageToFile", ex);
+                    }
+                    finally
+                    {
+                        _LogFileFallbackActive = false;
+                    }
+                }
             }
         }
 
