@@ -27,6 +27,8 @@ namespace EidCommon
         private static string _fileName;
         private static string _logName;
         private static IEidDb _eidDb;
+        [ThreadStatic]
+        private static bool _inFileLogError;
 
         public Logger()
         {
@@ -282,7 +284,18 @@ namespace EidCommon
             }
             catch (Exception ex)
             {
-                LogExceptionToDatabase("Fehler im Logger", ex);
+                if (!_inFileLogError)
+                {
+                    _inFileLogError = true;
+                    try
+                    {
+                        LogExceptionToDatabase("Fehler im Logger", ex);
+                    }
+                    finally
+                    {
+                        _inFileLogError = false;
+                    }
+                }
             }
         }
 
