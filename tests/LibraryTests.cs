@@ -107,6 +107,7 @@ public class LibraryTests
     public void InstallerAcceptsWorkingDatabaseDetailsAndFailsOnWrongOnes()
     {
         Assert.Empty(Install("Fpv-Pass1"));
-        Assert.StartsWith("DB module installation failed ==> Installation failed due to faulty database details", Assert.Single(Install("Wrong")));
+        var failed = Assert.Throws<System.Configuration.Install.InstallException>(() => Install("Wrong"));
+        Assert.Equal("Installation failed due to faulty database details", failed.Message);
     }
 }

@@ -23,11 +23,11 @@ namespace TP3_DBModule_Installer
             {
                 InstallerForm InstForm = new InstallerForm(this);
                 // Cancel throws, and the catch below shows the message and stack trace to the
-                // user.
+                // user and passes the exception on, so the installation fails.
                 if(InstForm.ShowDialog() == DialogResult.Cancel)
                     throw new InstallException("Installation failed due to faulty database details");
 
-            }catch(Exception emsg) { MessageBox.Show("DB module installation failed ==> " + emsg.Message+"\n"+ emsg.StackTrace); }           
+            }catch(Exception emsg) { MessageBox.Show("DB module installation failed ==> " + emsg.Message+"\n"+ emsg.StackTrace); throw; }           
         }        
     }
 }
