@@ -53,7 +53,8 @@ public sealed partial class AppPoolRecycleForm : Form
             var path = LocalStatics.GetSpecialData("__path__");
 
             // The pool must exist before the application can be moved into it.
-            SetAppPool(appPoolName, true);
+            if (!SetAppPool(appPoolName, true))
+                return false;
 
             var serverManager = new ServerManager();
             // Application paths start with a slash, so "App" matches "/App".
@@ -138,6 +139,7 @@ public sealed partial class AppPoolRecycleForm : Form
         catch (Exception ex)
         {
             ReportMsg($"  Could not reset Site [{siteName}]", ex);
+            throw;
         }
     }
 
