@@ -221,13 +221,11 @@ namespace VELVANOR.BaseConfigManager
                     XmlNode node = doc.SelectSingleNode(elemName);
                     if (node == null)
                     {
-                        // The new element is named after the last path segment and is always
-                        // appended directly under the document root. For "//a/b" this creates <b>
-                        // under the root, not under <a>.
-                        node = doc.CreateNode(XmlNodeType.Element, elemName.Substring(elemName.LastIndexOf("/") + 1), "");
+                        // The new element is named after the last path segment and is appended
+                        // under the element its parent path selects. Missing parents are created first.
                         // This throws when the file has no root element, and the catch then
                         // reports false.
-                        doc.DocumentElement.AppendChild(node);
+                        node = createElementPath(doc, elemName);
                     }
                     if (key != "")
                     {
@@ -286,8 +284,7 @@ namespace VELVANOR.BaseConfigManager
                     XmlNode node = doc.SelectSingleNode(elemName);
                     if (node == null)
                     {
-                        node = doc.CreateNode(XmlNodeType.Element, elemName.Substring(elemName.LastIndexOf("/") + 1), "");
-                        doc.DocumentElement.AppendChild(node);
+                        node = createElementPath(doc, elemName);
                     }
                     if (setInnerXML)
                     {
@@ -309,6 +306,23 @@ namespace VELVANOR.BaseConfigManager
                 return false;
             }
         }
+        private XmlNode createElementPath(XmlDocument doc, string elemName)
+        {
+            int idx = elemName.LastIndexOf("/");
+            string parentPath = elemName.Substring(0, idx).TrimEnd('/');
+            XmlNode parent = doc.DocumentElement;
+            if (parentPath != "")
+            {
+                parent = doc.SelectSingleNode(parentPath);
+                if (parent == null)
+                {
+                    parent = createElementPath(doc, parentPath);
+                }
+            }
+            XmlNode node = doc.CreateNode(XmlNodeType.Element, elemName.Substring(idx + 1), "");
+            parent.AppendChild(node);
+            return node;
+        }
         private void saveDoc(XmlDocument doc, string docPath)
         {
             // Saving is skipped only when the path is exactly "web.config". Changes made through
@@ -319,8 +333,8 @@ namespace VELVANOR.BaseConfigManager
             }
             try
             {
-                // A null encoding makes XmlTextWriter write UTF-8. Write errors are swallowed, so
-                // a save that fails on disk still returns true or null to the caller.
+                // A null encoding makes XmlTextWriter write UTF-8. Write errors are passed on, so
+                // SetValue returns false and saveConfig returns the exception.
                 XmlTextWriter writer = new XmlTextWriter(docPath, null);
                 writer.Formatting = Formatting.Indented;
                 doc.WriteTo(writer);
@@ -329,6 +343,7 @@ namespace VELVANOR.BaseConfigManager
             }
             catch
             {
+                throw;
             }
         }
         /// <summary>
@@ -485,16 +500,16 @@ namespace VELVANOR.BaseConfigManager
                 // An empty string means "leave the field unchanged", because loadConfig only
                 // assigns non-null results. A missing element or a failed parse has the same
                 // effect.
-                if (data == "")
+                if (string.IsNullOrEmpty(data))
                 {
                     return null;
                 }
-                // Types are matched by name prefix, so "Int16", "Int32" and "Int64" all go through
-                // int.Parse. A value outside the int range, or an int boxed into a long field,
-                // makes SetValue throw in loadConfig, and that field is skipped.
+                // Types are matched by name prefix, so "Int16", "Int32" and "Int64" all take this
+                // branch and are converted to the field's own type. A value outside that type's
+                // range fails to parse, and that field is skipped.
                 if (destType.Name.ToLower().StartsWith("int"))
                 {
-                    return int.Parse(data);
+                    return Convert.ChangeType(data, destType);
                 }
                 else if (destType.Name.ToLower().StartsWith("double"))
                 {
