@@ -114,7 +114,7 @@ namespace BRARENEX.Security {
             // Any failure, including bad bytes or missing write rights, becomes false with no
             // detail; the store stays open if Add throws.
             try {
-                X509Certificate2 cert = new X509Certificate2(rawData);
+                X509Certificate2 cert = new X509Certificate2(rawData, (string)null, X509KeyStorageFlags.PersistKeySet | (storeLocation == StoreLocation.LocalMachine ? X509KeyStorageFlags.MachineKeySet : X509KeyStorageFlags.UserKeySet));
                 X509Store store = new X509Store(storName, storeLocation);
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(cert);
@@ -151,10 +151,11 @@ namespace BRARENEX.Security {
             startInfo.CreateNoWindow = false;
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
             startInfo.UseShellExecute = true;
-            // Waits at most 10 seconds; true is returned even if the tool fails, times out or is
-            // still running.
-            Process.Start(startInfo).WaitForExit(10000);
-            return true;
+            // Waits at most 10 seconds; true is returned only if the tool exits in time with code 0.
+            Process process = Process.Start(startInfo);
+            if (process == null || !process.WaitForExit(10000))
+                return false;
+            return process.ExitCode == 0;
         }
 
         private static string removeQuotes(string value) {
