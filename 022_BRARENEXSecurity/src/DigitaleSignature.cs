@@ -213,6 +213,9 @@ namespace BRARENEX.Security {
             // above.
             try {
                 signedCS.CheckSignature(allowUnTrusted);
+                foreach(SignerInfo signerInfo in signedCS.SignerInfos) {
+                    checkRootCertificateIsTrustedWhenThumbPrintIsUsed(signerInfo.Certificate);
+                }
             } catch {
                 return false;
             }
