@@ -602,7 +602,10 @@ namespace GARTELIX.CertificateStoreManager
 				sqlCommand.Parameters.AddWithValue("@DATA", text ?? string.Empty);
 				sqlCommand.Parameters.AddWithValue("@KEY", GlobalStatics.SYSPARAM_KEY_PRV.Zertifikatseriennummer.ToString());
 				sqlCommand.Parameters.AddWithValue("@TEILSYSTEM", GlobalStatics.SYSPARAM_TEILSYSTEME.EPVWFS.ToString());
-				sqlCommand.ExecuteNonQuery();
+				if (sqlCommand.ExecuteNonQuery() == 0)
+				{
+					throw new System.InvalidOperationException("SYSPARAM-Eintrag nicht vorhanden");
+				}
 			}
 			catch
 			{
@@ -870,6 +873,7 @@ namespace GARTELIX.CertificateStoreManager
 			}
 			catch
 			{
+				throw;
 			}
 		}
 		private void FormMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
