@@ -148,9 +148,9 @@ internal sealed class SqlLogWriter
             val = (int)ap.GetValue("MAXIMALE_DATENBANKGROESSE_IN_MB", typeof(int));
 
             // The smaller of the configured and stored limits is used, e.g. 50000 configured and
-            // 20000 stored gives 20000. A missing stored value counts as 0 and wins.
+            // 20000 stored gives 20000. A missing or unreadable stored value (0) is ignored.
             int iH = GetRecordCount();
-            if (iH < val)
+            if (iH > 0 && iH < val)
                 val = iH;
         }
         catch
