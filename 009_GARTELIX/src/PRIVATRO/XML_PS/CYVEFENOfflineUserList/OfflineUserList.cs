@@ -1,176 +1,269 @@
 namespace PRIVATRO.XML_PS.CYVEFENOfflineUserList {
-    /// <summary>
-    /// One user entry. Aktiv has no Specified flag and is always written, false by default.
-    /// </summary>
+    using System;
+    using System.Xml;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    using System.Collections;
+    
+    /// <remarks/>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute("Benutzer")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public class Benutzer {
-
-        // NOTE: Instance field
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        [System.Xml.Serialization.XmlElementAttribute(Type=typeof(tFSSerializedID), ElementName="IDSER", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public tFSSerializedID __IDSER;
-
-        [System.Xml.Serialization.XmlElementAttribute("BPK", DataType="string", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public string __BPK;
-
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        [System.Xml.Serialization.XmlElementAttribute("Aktiv", DataType="boolean", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public bool aktiv;
-
-        /// <summary>
-        /// Each role is written as a repeated Rolle element with no wrapper element.
-        /// </summary>
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        [System.Xml.Serialization.XmlElementAttribute(Type=typeof(string), ElementName="Rolle", DataType="string", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public RolleCollection __RolleCollection;
-
-        public Benutzer() {
-            this.BPK = string.Empty;
-            this.Aktiv = false;
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", ElementName="OfflineUserList", IsNullable=false)]
+    public class OfflineUserList {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(typeof(Benutzer), ElementName="Benutzer", IsNullable=false, Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public BenutzerCollection __BenutzerCollection = null;
+        
+        /// <remarks/>
+        [System.Runtime.InteropServices.DispId(-4)]
+        public System.Collections.IEnumerator GetEnumerator() {
+            // Enumerating goes through the property, so an empty collection is created and stored
+            // if none exists yet.
+            return this.BenutzerCollection.GetEnumerator();
         }
-        [System.Xml.Serialization.XmlIgnore()]
-        public tFSSerializedID IDSER {
+        
+        /// <remarks/>
+        public Benutzer Add(Benutzer obj) {
+            // Appends and hands back the same object, so callers can fill it in after adding.
+            return this.BenutzerCollection.Add(obj);
+        }
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        public Benutzer this[int index] {
             get {
-                if ((this.__IDSER == null)) {
-                    this.__IDSER = new tFSSerializedID();
+                // Out-of-range indices throw ArgumentOutOfRangeException from the underlying list.
+                return this.BenutzerCollection[index];
+            }
+        }
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        public int Count {
+            get {
+                return this.BenutzerCollection.Count;
+            }
+        }
+        
+        /// <remarks/>
+        public void Clear() {
+            this.BenutzerCollection.Clear();
+        }
+        
+        /// <remarks/>
+        public Benutzer Remove(int index) {
+            // The item is read first so it can be returned. Removal is then by value, so if the
+            // same object appears twice, the first occurrence is removed, which may not be this
+            // index.
+            Benutzer obj = this.BenutzerCollection[index];
+            this.BenutzerCollection.Remove(obj);
+            return obj;
+        }
+        
+        /// <remarks/>
+        public void Remove(object obj) {
+            // Removing an object that is not in the list does nothing.
+            this.BenutzerCollection.Remove(obj);
+        }
+
+        /// <remarks/>
+        [XmlIgnore()]
+        public BenutzerCollection BenutzerCollection {
+            get {
+                // This getter creates the collection lazily, so even a read stores a non-null
+                // collection in the field. The serializer writes the field, and an empty
+                // collection produces no Benutzer elements.
+                if ((this.__BenutzerCollection ==null)) {
+                    this.__BenutzerCollection = new BenutzerCollection();
                 }
-                return this.__IDSER;
+                return this.__BenutzerCollection;
             }
             set {
-                this.__IDSER = value;
+                this.__BenutzerCollection = value;
             }
         }
-        [System.Xml.Serialization.XmlIgnore()]
-        public string BPK {
-            get {
-                return this.__BPK;
-            }
-            set {
-                this.__BPK = value;
-            }
-        }
-        [System.Xml.Serialization.XmlIgnore()]
-        public bool Aktiv {
-            get {
-                return this.aktiv;
-            }
-            set {
-                this.aktiv = value;
-            }
-        }
-        [System.Xml.Serialization.XmlIgnore()]
-        public RolleCollection RolleCollection {
-            get {
-                if ((this.__RolleCollection == null)) {
-                    this.__RolleCollection = new RolleCollection();
-                }
-                return this.__RolleCollection;
-            }
-            set {
-                this.__RolleCollection = value;
-            }
-        }
-        /// <summary>
-        /// IDSER is created through its property if missing. A user with no roles gets one empty
-        /// role, so at least one Rolle element is written.
-        /// </summary>
+        
+        /// <remarks/>
+        /// <summary> Ensure that collections are not null and meet minimum cardinality </summary>
         public void MakeSchemaCompliant() {
-            this.IDSER.MakeSchemaCompliant();
-            if ((this.RolleCollection.Count == 0)) {
-                this.RolleCollection.Add(string.Empty);
+            if ((this.BenutzerCollection.Count == 0)) {
+                this.BenutzerCollection.Add().MakeSchemaCompliant();
+            }
+            else {
+                foreach (Benutzer elem in this.BenutzerCollection) {
+                    elem.MakeSchemaCompliant();
+                }
             }
         }
-
-        // NOTE: Events
-
-        private static DepthFirstTraversalDelegate Event_DepthFirstTraversal;
-
-        /// <summary>
-        /// Static event with the same lock-free add and remove loop as above, so one subscription
-        /// sees every Benutzer from any instance.
-        /// </summary>
-        public static event DepthFirstTraversalDelegate DepthFirstTraversalEvent {
-            add {
-                DepthFirstTraversalDelegate expected;
-                DepthFirstTraversalDelegate observed = Event_DepthFirstTraversal;
-                do {
-                    expected = observed;
-                    DepthFirstTraversalDelegate newVal = ((DepthFirstTraversalDelegate)(System.Delegate.Combine(expected, value)));
-                    observed = System.Threading.Interlocked.CompareExchange(ref  Event_DepthFirstTraversal, newVal, expected);
-                }
-                while ((object)(observed) != (object)(expected));
-            }
-            remove {
-                DepthFirstTraversalDelegate expected;
-                DepthFirstTraversalDelegate observed = Event_DepthFirstTraversal;
-                do {
-                    expected = observed;
-                    DepthFirstTraversalDelegate newVal = ((DepthFirstTraversalDelegate)(System.Delegate.Remove(expected, value)));
-                    observed = System.Threading.Interlocked.CompareExchange(ref  Event_DepthFirstTraversal, newVal, expected);
-                }
-                while ((object)(observed) != (object)(expected));
-            }
-        }
-
-        /// <summary>
-        /// Roles are plain strings and are not visited. Only IDSER is walked, and only when already
-        /// present.
-        /// </summary>
+        
+        /// <remarks/>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public static event DepthFirstTraversalDelegate DepthFirstTraversalEvent;
+        
+        /// <remarks/>
         public void DepthFirstTraversal(object parent, object context) {
-            if ((Event_DepthFirstTraversal != null)) {
-                Event_DepthFirstTraversal(this, parent, context);
+            // The event is static, so one handler receives every OfflineUserList instance. The
+            // node is reported before its children, which gives pre-order.
+            if ((DepthFirstTraversalEvent != null)) {
+                DepthFirstTraversalEvent(this, parent, context);
             }
-
-            // NOTE: Process child classes
-            if ((this.__IDSER != null)) {
-                this.__IDSER.DepthFirstTraversal(this, context);
+            // This reads the field rather than the property, so traversal never creates an empty
+            // collection as a side effect.
+            if ((this.__BenutzerCollection != null)) {
+                foreach (Benutzer i in this.__BenutzerCollection) {
+                    i.DepthFirstTraversal(this, context);
+                }
             }
         }
     }
-    #pragma warning restore 1591
-}
-
-#pragma warning disable 1591
-
-namespace PRIVATRO.XML_PS.CYVEFENOfflineUserList {
+    
     /// <summary>
-    /// Typed ArrayList for Benutzer. Items added through inherited object members make the typed
-    /// indexer throw InvalidCastException.
+    ///  DefaultCollection
     /// </summary>
+    /// <remarks/>
     [System.SerializableAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    public class BenutzerCollection : System.Collections.ArrayList {
-
-        public BenutzerCollection() {
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    public class RolleCollection : System.Collections.ArrayList {
+        
+        /// <summary>
+        ///  DefaultCollection.Constructor
+        /// </summary>
+        /// <remarks/>
+        public RolleCollection() {
         }
-        public Benutzer Add(Benutzer obj) {
+        
+        /// <remarks/>
+        public string Add(string obj) {
+            // Returns the added string to match the other collection classes' Add pattern.
             base.Add(obj);
             return obj;
         }
-        /// <summary>
-        /// The new Benutzer has an empty BPK and Aktiv false, and is returned so it can be filled
-        /// in place.
-        /// </summary>
-        public Benutzer Add() {
-            return this.Add(new Benutzer());
-        }
-        public void Insert(int index, Benutzer obj) {
+        
+        /// <remarks/>
+        public void Insert(int index, string obj) {
             base.Insert(index, obj);
         }
-        public void Remove(Benutzer obj) {
+        
+        /// <remarks/>
+        public void Remove(string obj) {
             base.Remove(obj);
         }
-        public new Benutzer this[int index] {
+        
+        /// <summary>
+        ///  DefaultCollection Indexer
+        /// </summary>
+        /// <remarks/>
+        public string this[int index] {
             get {
-                return ((Benutzer)(base[index]));
+                return ((string)(base[index]));
             }
             set {
                 base[index] = value;
             }
         }
     }
-    #pragma warning restore 1591
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    [XmlType("tFSSerializedID")]
+    public class tFSSerializedID {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(AttributeName="ID", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="unsignedLong")]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public ulong __ID = default(ulong);
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public bool __IDSpecified = false;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(AttributeName="SN", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="unsignedLong")]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public ulong __SN = default(ulong);
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public bool __SNSpecified = false;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(AttributeName="VERSION", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="unsignedLong")]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public ulong __VERSION = default(ulong);
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public bool __VERSIONSpecified = false;
+        
+        /// <summary>
+        ///  DefaultCollection.Constructor
+        /// </summary>
+        /// <remarks/>
+        public tFSSerializedID() {
+            // All three Specified flags start true, so a new instance always writes ID, SN and
+            // VERSION, even when they are 0. Only deserializing input without an attribute can
+            // leave a flag false.
+            this.__IDSpecified = true;
+            this.__SNSpecified = true;
+            this.__VERSIONSpecified = true;
+        }
+
+        /// <remarks/>
+        [XmlIgnore()]
+        public ulong ID {
+            get {
+                return this.__ID;
+            }
+            set {
+                this.__ID = value;
+                // Setting a value marks the attribute for output. The same holds for SN and
+                // VERSION.
+                this.__IDSpecified = true;
+            }
+        }
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        public ulong SN {
+            get {
+                return this.__SN;
+            }
+            set {
+                this.__SN = value;
+                this.__SNSpecified = true;
+            }
+        }
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        public ulong VERSION {
+            get {
+                return this.__VERSION;
+            }
+            set {
+                this.__VERSION = value;
+                this.__VERSIONSpecified = true;
+            }
+        }
+        
+        /// <remarks/>
+        /// <summary> Ensure that collections are not null and meet minimum cardinality </summary>
+        public void MakeSchemaCompliant() {
+        }
+        
+        /// <remarks/>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public static event DepthFirstTraversalDelegate DepthFirstTraversalEvent;
+        
+        /// <remarks/>
+        public void DepthFirstTraversal(object parent, object context) {
+            // This type has no children, so only the static event is raised.
+            if ((DepthFirstTraversalEvent != null)) {
+                DepthFirstTraversalEvent(this, parent, context);
+            }
+        }
+    }
 }
