@@ -226,7 +226,7 @@ public sealed partial class UpdateProgressForm : System.Windows.Forms.Form
         {
             if (bgWorker != null)
             {
-                // Cancellation is delegated to MelteVex when the form closes or Stop is
+                // Cancellation is delegated to AbortableBackgroundWorker when the form closes or Stop is
                 // pressed.
                 bgWorker.killBackgroundWorker();
             }

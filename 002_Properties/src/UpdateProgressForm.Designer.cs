@@ -4,7 +4,7 @@ sealed partial class UpdateProgressForm : System.Windows.Forms.Form
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.ProgressBar pBar;
     private System.Windows.Forms.Label label1;
-    private VELVANOR.Utils.MelteVex bgWorker;
+    private VELVANOR.Utils.AbortableBackgroundWorker bgWorker;
     private System.Windows.Forms.Button button1;
     private System.Windows.Forms.PictureBox pictureBox1;
 
@@ -24,7 +24,7 @@ sealed partial class UpdateProgressForm : System.Windows.Forms.Form
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UpdateProgressForm));
         this.pBar = new System.Windows.Forms.ProgressBar();
         this.label1 = new System.Windows.Forms.Label();
-        this.bgWorker = new VELVANOR.Utils.MelteVex();
+        this.bgWorker = new VELVANOR.Utils.AbortableBackgroundWorker();
         this.button1 = new System.Windows.Forms.Button();
         this.pictureBox1 = new System.Windows.Forms.PictureBox();
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();

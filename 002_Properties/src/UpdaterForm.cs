@@ -17,7 +17,7 @@ public sealed class UpdaterForm : Form
     private System.ComponentModel.IContainer components;
     private ProgressBar progressBar1;
     private Label label1;
-    private MelteVex m_oExtractWorker;
+    private AbortableBackgroundWorker m_oExtractWorker;
     private Button cancelBtn;
     private PictureBox pictureBox1;
 
@@ -488,7 +488,7 @@ public sealed class UpdaterForm : Form
         var resources = new System.ComponentModel.ComponentResourceManager(typeof(UpdaterForm));
         this.progressBar1 = new ProgressBar();
         this.label1 = new Label();
-        this.m_oExtractWorker = new MelteVex();
+        this.m_oExtractWorker = new AbortableBackgroundWorker();
         this.cancelBtn = new Button();
         this.pictureBox1 = new PictureBox();
         ((System.ComponentModel.ISupportInitialize)this.pictureBox1).BeginInit();

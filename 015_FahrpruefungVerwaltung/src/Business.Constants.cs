@@ -1,7 +1,7 @@
 namespace FahrpruefungVerwaltung
 {
     /// <summary>
-    /// SQL and parameter names of Business.16.cs.
+    /// SQL and parameter names of Business.StoredExamQuery.cs.
     /// </summary>
     public partial class Business
     {

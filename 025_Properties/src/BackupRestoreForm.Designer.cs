@@ -40,8 +40,8 @@ partial class BackupRestoreForm
 		this.openFileDialogBak = new System.Windows.Forms.OpenFileDialog();
 		this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
 		this.progressBarBackupRecovery = new System.Windows.Forms.ProgressBar();
-		this.backgroundWorkerCmdlineBackup = new VELVANOR.Utils.MelteVex();
-		this.backgroundWorkerCmdlineRecovery = new VELVANOR.Utils.MelteVex();
+		this.backgroundWorkerCmdlineBackup = new VELVANOR.Utils.AbortableBackgroundWorker();
+		this.backgroundWorkerCmdlineRecovery = new VELVANOR.Utils.AbortableBackgroundWorker();
 		this.labelConnection = new System.Windows.Forms.Label();
 		this.lblInstanceText = new System.Windows.Forms.Label();
 		this.groupBox1.SuspendLayout();
@@ -234,8 +234,8 @@ partial class BackupRestoreForm
 	private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
 	private System.Windows.Forms.ProgressBar progressBarBackupRecovery;
 	private System.Windows.Forms.CheckBox checkBoxWriteLog;
-	private VELVANOR.Utils.MelteVex backgroundWorkerCmdlineBackup;
-	private VELVANOR.Utils.MelteVex backgroundWorkerCmdlineRecovery;
+	private VELVANOR.Utils.AbortableBackgroundWorker backgroundWorkerCmdlineBackup;
+	private VELVANOR.Utils.AbortableBackgroundWorker backgroundWorkerCmdlineRecovery;
 	private System.Windows.Forms.Label labelConnection;
 	private System.Windows.Forms.Label lblInstanceText;
 

@@ -164,7 +164,7 @@ namespace TelleRix.XML {
                     {
                         try
                         {
-                            return BriraLor.Compress_Base64(xmlString);
+                            return GZipCompression.Compress_Base64(xmlString);
                         }
                         catch
                         {
@@ -227,7 +227,7 @@ namespace TelleRix.XML {
             {
                 try
                 {
-                    xmlData = BriraLor.DeCompress_Base64(xmlData);
+                    xmlData = GZipCompression.DeCompress_Base64(xmlData);
                 }
                 catch
                 {

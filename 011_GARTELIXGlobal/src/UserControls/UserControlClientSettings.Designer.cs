@@ -39,7 +39,7 @@ namespace GARTELIX.Global.UserControls
             this.tb_Database = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.backgroundWorker1 = new VELVANOR.Utils.MelteVex();
+            this.backgroundWorker1 = new VELVANOR.Utils.AbortableBackgroundWorker();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.label10 = new System.Windows.Forms.Label();
             this.cb_SystemPrinters = new System.Windows.Forms.ComboBox();
@@ -258,7 +258,7 @@ namespace GARTELIX.Global.UserControls
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox comboBox1;
-        private VELVANOR.Utils.MelteVex backgroundWorker1;
+        private VELVANOR.Utils.AbortableBackgroundWorker backgroundWorker1;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.ComboBox cb_SystemPrinters;

@@ -18,7 +18,7 @@ namespace QuataNia
         /// </summary>
         public delegate void DownloadFileFinished(bool wasDownloadOK, ArrayList requestFiles);
 
-        private MelteVex melteVexDownloader;
+        private AbortableBackgroundWorker backgroundDownloader;
 
         private List<RequestFile> requestFiles;
         private ProgressResponder responder;
@@ -73,7 +73,7 @@ namespace QuataNia
             this.requestFiles = requestFiles;
             this.responder = responder;
             InitializeBGWorker();
-            melteVexDownloader.RunWorkerAsync();
+            backgroundDownloader.RunWorkerAsync();
         }
 
         /// <summary>
@@ -83,11 +83,11 @@ namespace QuataNia
         {
             try
             {
-                if (melteVexDownloader != null)
+                if (backgroundDownloader != null)
                 {
                     // After a kill the completed event may not fire, and the temp file may be left
                     // behind.
-                    melteVexDownloader.killBackgroundWorker();
+                    backgroundDownloader.killBackgroundWorker();
                 }
             }
             catch { }
@@ -99,10 +99,10 @@ namespace QuataNia
             // kill the old backgroundworker
             abortDownload();
 
-            melteVexDownloader = new MelteVex();
-            melteVexDownloader.WorkerSupportsCancellation = true;
-            melteVexDownloader.DoWork += new DoWorkEventHandler(melteVexDownloader_DoWork);
-            melteVexDownloader.RunWorkerCompleted += new RunWorkerCompletedEventHandler(melteVexDownloader_RunWorkerCompleted);
+            backgroundDownloader = new AbortableBackgroundWorker();
+            backgroundDownloader.WorkerSupportsCancellation = true;
+            backgroundDownloader.DoWork += new DoWorkEventHandler(backgroundDownloader_DoWork);
+            backgroundDownloader.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundDownloader_RunWorkerCompleted);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace QuataNia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void melteVexDownloader_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundDownloader_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -125,7 +125,7 @@ namespace QuataNia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void melteVexDownloader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void backgroundDownloader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // save the internal requestfiles for the linkbackevent
             ArrayList temprequestfiles = new ArrayList();

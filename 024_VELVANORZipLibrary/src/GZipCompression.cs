@@ -9,7 +9,7 @@ namespace VELVANOR.ZipLibrary
     /// <summary>
     /// Abstract with only static members, so it serves as a helper and is never instantiated.
     /// </summary>
-    public abstract class BriraLor
+    public abstract class GZipCompression
     {
         /// <summary>
         /// 压缩字符串,采用base64编码

@@ -9,7 +9,7 @@ namespace VELVANOR.Utils {
     /// of the BackgroundWorker class but override methods with our own code to make sure neat
     /// abortion of the thread is accomplished.
     /// </summary>
-    public class MelteVex : BackgroundWorker {
+    public class AbortableBackgroundWorker : BackgroundWorker {
         /// <summary>
         /// Set only by killBackgroundWorker; read on the UI side to discard progress.
         /// </summary>
