@@ -331,20 +331,13 @@ namespace VELVANOR.BaseConfigManager
             {
                 return;
             }
-            try
-            {
-                // A null encoding makes XmlTextWriter write UTF-8. Write errors are passed on, so
-                // SetValue returns false and saveConfig returns the exception.
-                XmlTextWriter writer = new XmlTextWriter(docPath, null);
-                writer.Formatting = Formatting.Indented;
-                doc.WriteTo(writer);
-                writer.Flush();
-                writer.Close();
-            }
-            catch
-            {
-                throw;
-            }
+            // A null encoding makes XmlTextWriter write UTF-8. Write errors are passed on, so
+            // SetValue returns false and saveConfig returns the exception.
+            XmlTextWriter writer = new XmlTextWriter(docPath, null);
+            writer.Formatting = Formatting.Indented;
+            doc.WriteTo(writer);
+            writer.Flush();
+            writer.Close();
         }
         /// <summary>
         /// Save config in XML format from object

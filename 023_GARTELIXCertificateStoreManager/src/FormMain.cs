@@ -844,36 +844,29 @@ namespace GARTELIX.CertificateStoreManager
 		}
 		private void CopyDirectory(string sourceDirectory, string destDirectory)
 		{
-			try
+			if (!(destDirectory == null) && destDirectory.Length >= 3)
 			{
-				if (!(destDirectory == null) && destDirectory.Length >= 3)
+				if (!destDirectory.EndsWith("\\"))
 				{
-					if (!destDirectory.EndsWith("\\"))
+					destDirectory += "\\";
+				}
+				if (!System.IO.Directory.Exists(destDirectory))
+				{
+					System.IO.Directory.CreateDirectory(destDirectory);
+				}
+				string[] fileSystemEntries = System.IO.Directory.GetFileSystemEntries(sourceDirectory);
+				for (int i = 0; i < fileSystemEntries.Length; i++)
+				{
+					string text = fileSystemEntries[i];
+					if (System.IO.Directory.Exists(text))
 					{
-						destDirectory += "\\";
+						this.CopyDirectory(text, destDirectory + System.IO.Path.GetFileName(text));
 					}
-					if (!System.IO.Directory.Exists(destDirectory))
+					else
 					{
-						System.IO.Directory.CreateDirectory(destDirectory);
-					}
-					string[] fileSystemEntries = System.IO.Directory.GetFileSystemEntries(sourceDirectory);
-					for (int i = 0; i < fileSystemEntries.Length; i++)
-					{
-						string text = fileSystemEntries[i];
-						if (System.IO.Directory.Exists(text))
-						{
-							this.CopyDirectory(text, destDirectory + System.IO.Path.GetFileName(text));
-						}
-						else
-						{
-							System.IO.File.Copy(text, destDirectory + System.IO.Path.GetFileName(text), true);
-						}
+						System.IO.File.Copy(text, destDirectory + System.IO.Path.GetFileName(text), true);
 					}
 				}
-			}
-			catch
-			{
-				throw;
 			}
 		}
 		private void FormMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
