@@ -86,8 +86,8 @@ namespace GARTELIX.Global.UserControls
         {
             try
             {
-                // Runs off the UI thread. On failure the field keeps its previous value, and with a
-                // null list the completion handler only restores the server box.
+                // Runs off the UI thread. On failure the field keeps its previous value; a null
+                // list fills no entries, and the completion handler still restores the server box.
                 _clientSqlServerInstances = new SqlServerBackup().FindSQLServerInstancesInNetwork(GlobalStatics.SQLEXPRESSINSTANCE_NAME, true);
             }
             catch { }
@@ -95,14 +95,7 @@ namespace GARTELIX.Global.UserControls
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (_clientSqlServerInstances != null)
-                updateComboBoxAvailableSqlServer();
-            else
-            {
-                progressBar1.Visible = label10.Visible = false;
-                comboBox1.Enabled = true;
-                comboBox1.BringToFront();
-            }
+            updateComboBoxAvailableSqlServer();
         }
 
         private void updateComboBoxAvailableSqlServer()
@@ -111,7 +104,7 @@ namespace GARTELIX.Global.UserControls
             {
                 comboBox1.BeginUpdate();
                 comboBox1.Items.Clear();
-                foreach (var instance in _clientSqlServerInstances)
+                foreach (var instance in _clientSqlServerInstances ?? new List<SQLServerInstance>())
                 {
                     comboBox1.Items.Add(instance.ServerName);
                 }
