@@ -88,5 +88,9 @@ public class DBVerbindungsTestTests
             Assert.Empty(errors);
         }
         Assert.Equal(new[] { "1:eins", "2:zwei" }, shown);
+
+        // A failed login shows its message instead of the dialog.
+        using (var form = Form("Wrong-Secret"))
+            Assert.Contains("Login failed", Assert.Single(WithDialogs(FoundationTests.Find<Button>(form, "bVerify").PerformClick)));
     }
 }

@@ -60,6 +60,24 @@ public class LibraryTests
     }
 
     [Fact]
+    public void AbortableWorkerStopsWorkThatHasReportedProgress()
+    {
+        var worker = new VELVANOR.Utils.AbortableBackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+        var reported = new ManualResetEvent(false);
+        var completed = new ManualResetEvent(false);
+        worker.DoWork += (s, e) => { worker.ReportProgress(50); Thread.Sleep(Timeout.Infinite); };
+        worker.ProgressChanged += (s, e) => reported.Set();
+        worker.RunWorkerCompleted += (s, e) => completed.Set();
+        // Started from a thread without a synchronization context, so the events come on the thread pool.
+        var starter = new Thread(() => worker.RunWorkerAsync());
+        starter.Start();
+        starter.Join();
+        Assert.True(reported.WaitOne(10000));
+        worker.killBackgroundWorker();
+        Assert.True(completed.WaitOne(10000));
+    }
+
+    [Fact]
     public void ExampleEndsWithOneWhenTheCopyToTheDestinationFails()
     {
         string source = Path.GetTempFileName(), missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "x.bin");

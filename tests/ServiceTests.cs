@@ -9,7 +9,6 @@ using System.Threading;
 using FahrpruefungVerwaltung;
 using GARTELIX.Global;
 using Microsoft.Win32;
-using TelleRix.XML;
 using Xunit;
 
 /// <summary>The FPV web service as .ci/run hosts it (001_part/serve.sh: nginx and fastcgi-mono-server4 on 127.0.0.1:8080).</summary>
@@ -87,13 +86,11 @@ public class ServiceTests
     }
 
     [Fact]
-    public void ExamCandidatesComeSignedAndStopAtTheHiddenCandidateQuery()
+    public void ExamCandidatesEndInAFaultAtTheHiddenCandidateQuery()
     {
-        var validation = new XMLValidationResult();
-        string xml = XMLCrypto.unsignString(Result("CYVEFENGetExamCandidatesList", "<teilsyskenn>PPC1</teilsyskenn><versnr>1</versnr><code>1</code>"), validation, null);
-        Assert.True(validation.IsSignatureValid);
-        Assert.Contains("<ExamCandidates", xml);
-        Assert.DoesNotContain("<Kandidat", xml);
+        string answer = Soap("CYVEFENGetExamCandidatesList", "<teilsyskenn>PPC1</teilsyskenn><versnr>1</versnr><code>1</code>");
+        Assert.Contains("<soap:Fault>", answer);
+        Assert.Contains("-2118742904", answer);
     }
 
     [Fact]

@@ -22,7 +22,7 @@ namespace VELVANOR.Utils {
         /// abnormally if required.
         /// </summary>
         public Thread CurrentBWThread {
-            // Null when no DoWork has started since the last kill or progress report.
+            // Null when no DoWork has started since the last kill.
             get { return currentBWThread; }
         }
 
@@ -37,9 +37,6 @@ namespace VELVANOR.Utils {
                 // subscribers until the next DoWork or completion resets the flag.
                 return;
             }
-
-            // else clear the thread reference:
-            currentBWThread = null;
 
             base.OnProgressChanged( e );
         }

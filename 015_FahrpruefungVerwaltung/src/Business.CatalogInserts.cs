@@ -20,13 +20,14 @@ namespace FahrpruefungVerwaltung
 			// the update procedure when the key already exists and the insert procedure otherwise.
 			// The parameter list is positional; its index order must match the sender exactly.
 			string isInsert = "insert_themen";
-			if(ExistsWithKeyPair("SELECT COUNT(id_Thema) FROM Themen WHERE id_Thema =@idThema AND Thema_Version =@themaVersion",
-				parameters[0], parameters[1],transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_Thema) FROM Themen WHERE id_Thema =@var1 AND Thema_Version =@var2",
+				new object[]{parameters[0],parameters[1]},transaction))
 			{
 				isInsert = "update_themen";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idThema",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -57,13 +58,14 @@ namespace FahrpruefungVerwaltung
 		public void insertMedienObjekte(ArrayList parameters, SqlConnection conn, SqlTransaction transaction)
 		{
 			string isInsert = "insert_medienObjekte";
-			if(ExistsWithKeyPair("SELECT COUNT(id_mediaObject) FROM MedienObjekt WHERE id_mediaObject =@idMediaObject AND mediaObject_Version =@mediaObjectVersion",
-				parameters[0], parameters[1],transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_mediaObject) FROM MedienObjekt WHERE id_mediaObject =@var1 AND mediaObject_Version =@var2",
+				new object[]{parameters[0],parameters[1]},transaction))
 			{
 				isInsert = "update_medienObjekte";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idMediaObject",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -98,13 +100,14 @@ namespace FahrpruefungVerwaltung
 		public void insertThemagruppen(ArrayList parameters, SqlConnection conn, SqlTransaction transaction)
 		{
 			string isInsert = "insert_themagruppe";
-			if(ExistsWithKeyPair("SELECT COUNT(id_Themagruppe) FROM Themagruppe WHERE id_Themagruppe =@idThemagruppe AND Themagruppe_Version =@themagruppeVersion",
-				parameters[0], parameters[1],transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_Themagruppe) FROM Themagruppe WHERE id_Themagruppe =@var1 AND Themagruppe_Version =@var2",
+				new object[]{parameters[0],parameters[1]},transaction))
 			{
 				isInsert = "update_themagruppe";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idThemagruppe",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -130,13 +133,14 @@ namespace FahrpruefungVerwaltung
 		public void insertPruefungsmodell(ArrayList parameters, SqlConnection conn, SqlTransaction transaction)
 		{
 			string isInsert = "insert_pruefungsModell";
-			if(ExistsWithKeyPair("SELECT COUNT(id_pruefungsModell) FROM Pruefungsmodell WHERE id_pruefungsModell =@idPruefungsmodell AND pruefungsModell_Version =@pruefungsmodellVersion",
-				parameters[0], parameters[1],transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_pruefungsModell) FROM Pruefungsmodell WHERE id_pruefungsModell =@var1 AND pruefungsModell_Version =@var2",
+				new object[]{parameters[0],parameters[1]},transaction))
 			{
 				isInsert = "update_pruefungsModell";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idPruefungsmodell",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -180,6 +184,7 @@ namespace FahrpruefungVerwaltung
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idPruefungsmodell",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@idPruefungsmodellVersion",SqlDbType.Int).Value = parameters[1];
@@ -205,13 +210,14 @@ namespace FahrpruefungVerwaltung
 		public void insertPM_Klasse_Entry(ArrayList parameters, SqlConnection conn, SqlTransaction transaction)
 		{
 			string isInsert = "insert_PM_Klasse_Entry";
-			if(QueryReturnsTrue("SELECT COUNT(id_Themagruppe) FROM PM_Klasse_Entry WHERE id_Themagruppe =@idThemagruppe AND Themagruppe_Version =@version AND id_Pruefungsmodell =@idPruefungsmodell AND Pruefungsmodell_Version =@version",
-				new object[]{parameters[0],parameters[3],parameters[2],parameters[1]},transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_Themagruppe) FROM PM_Klasse_Entry WHERE id_Themagruppe =@var1 AND Themagruppe_Version =@var2 AND id_Pruefungsmodell =@var3 AND Pruefungsmodell_Version =@var4",
+				new object[]{parameters[0],parameters[3],parameters[2],parameters[5]},transaction))
 			{
 				isInsert = "update_PM_Klasse_Entry";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idThemagruppe",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@idThema",SqlDbType.Int).Value = parameters[1];
@@ -236,13 +242,14 @@ namespace FahrpruefungVerwaltung
 		public void insertFragen(ArrayList parameters, SqlConnection conn, SqlTransaction transaction)
 		{
 			string isInsert = "insert_fragen";
-			if(ExistsWithKeyPair("SELECT COUNT(id_frage) FROM Frage WHERE id_Frage =@idFrage AND Frage_Version =@version",
-				parameters[0], parameters[1],transaction))
+			if(QueryReturnsTrue("SELECT COUNT(id_frage) FROM Frage WHERE id_Frage =@var1 AND Frage_Version =@var2",
+				new object[]{parameters[0],parameters[1]},transaction))
 			{
 				isInsert = "update_fragen";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idFrage",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -280,13 +287,14 @@ namespace FahrpruefungVerwaltung
 			string isInsert = "insert_fragetext";
 			// A question text is keyed by id, version and language code together, so each
 			// translation is inserted or updated on its own.
-			if(QueryReturnsTrue("SELECT COUNT(id_fragetext) FROM Fragetext WHERE id_fragetext =@idFragetext AND fragetext_Version =@version AND Sprach_Code =@sprachCode",
+			if(QueryReturnsTrue("SELECT COUNT(id_fragetext) FROM Fragetext WHERE id_fragetext =@var1 AND fragetext_Version =@var2 AND Sprach_Code =@var3",
 				new object[]{parameters[0],parameters[1],parameters[2]},transaction))
 			{
 				isInsert = "update_fragetext";
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idFragetext",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -296,7 +304,7 @@ namespace FahrpruefungVerwaltung
 			cmd.Parameters.Add("@antwortA",SqlDbType.NVarChar).Value = parameters[5];
 			cmd.Parameters.Add("@antwortB",SqlDbType.NVarChar).Value = parameters[6];
 			cmd.Parameters.Add("@antwortC",SqlDbType.NVarChar).Value = parameters[7];
-			cmd.Parameters.Add("@antwortD",SqlDbType.Int).Value = parameters[8];
+			cmd.Parameters.Add("@antwortD",SqlDbType.NVarChar).Value = parameters[8];
 			cmd.Parameters.Add("@fragetextOri",SqlDbType.Int).Value = parameters[9];
 			cmd.Parameters.Add("@frageerlaeuterungOri",SqlDbType.Int).Value = parameters[10];
 			cmd.Parameters.Add("@antwortAOri",SqlDbType.Int).Value = parameters[11];
@@ -329,6 +337,7 @@ namespace FahrpruefungVerwaltung
 			}
 
 			SqlCommand cmd = new SqlCommand(isInsert, conn,transaction);
+			cmd.CommandType = CommandType.StoredProcedure;
 
 			cmd.Parameters.Add("@idFrage",SqlDbType.Int).Value = parameters[0];
 			cmd.Parameters.Add("@version",SqlDbType.Int).Value = parameters[1];
@@ -671,10 +680,11 @@ namespace FahrpruefungVerwaltung
 					catch (SqlException exception)
 					{
                         ServiceLogger.writeLogMessageToDataBase(Messages_CONST.MESSAGE_CODES.CRITICAL_ERROR, Messages_CONST.METHOD_UPDATE_PRUEFUNG_THEORIE, Messages_CONST.SQL_DEADLOCK_MESSAGE + exception.Message + Messages_CONST.ExceptionStackTracePartition + exception.StackTrace);
-                        // Error 1205 is SQL Server's deadlock-victim code. Only this case closes
-                        // the connection and lets the loop try again. The failed attempt is still
-                        // logged on the line above.
-                        if (exception.Number == 1205) // when sql reports a deadlock, do not slow down the web service!!!
+                        // Error 1205 is SQL Server's deadlock-victim code. Only this case, while
+                        // attempts remain, closes the connection and lets the loop try again; the
+                        // last attempt's deadlock is rethrown. The failed attempt is still logged
+                        // on the line above.
+                        if (exception.Number == 1205 && i < RetryCount - 1) // when sql reports a deadlock, do not slow down the web service!!!
                         {
                             // The connection is closed here, and the next pass disposes it again
                             // before opening a fresh one.

@@ -104,9 +104,8 @@ namespace FahrpruefungVerwaltung
 
             try
             {
-                // Same deadlock retry pattern as the UniqueSecond update. Once the retries run
-                // out, the method returns without any signal, so the caller cannot tell the XML
-                // was not stored.
+                // Same deadlock retry pattern as the UniqueSecond update, but the last attempt's
+                // deadlock is rethrown, so the caller learns that the XML was not stored.
                 for (int i = 0; i < RetryCount; i++)
                 {
                     try
@@ -129,7 +128,7 @@ namespace FahrpruefungVerwaltung
                     catch (SqlException ex)
                     {
                         ServiceLogger.writeLogMessageToDataBase(GARTELIX.Global.Messages_CONST.MESSAGE_CODES.ERROR, "Businessfunctions", "SQL-Exception: " + ex.Message + " StackTrace: " + ex.StackTrace);
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             sqlConnection.Close();
                             sqlConnection.Dispose();
@@ -185,7 +184,7 @@ namespace FahrpruefungVerwaltung
                     catch (SqlException ex)
                     {
                         ServiceLogger.writeLogMessageToDataBase(GARTELIX.Global.Messages_CONST.MESSAGE_CODES.ERROR, "Businessfunctions", "SQL-Exception: " + ex.Message + " StackTrace: " + ex.StackTrace);
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             sqlConnection.Close();
                             sqlConnection.Dispose();
@@ -277,7 +276,7 @@ namespace FahrpruefungVerwaltung
                     catch (SqlException ex)
                     {
                         ServiceLogger.writeLogMessageToDataBase(GARTELIX.Global.Messages_CONST.MESSAGE_CODES.ERROR, "updatePruefung_TheorieSetActivationInformation", "SQL-Exception: " + ex.Message + " StackTrace: " + ex.StackTrace);
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             sqlConnection.Close();
                             sqlConnection.Dispose();

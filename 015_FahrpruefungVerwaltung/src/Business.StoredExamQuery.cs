@@ -122,8 +122,8 @@ namespace FahrpruefungVerwaltung
 			
 			#region insert
 
-			// Returns false only when the scalar is null; any returned value, including a count of
-			// zero, and any exception give true.
+			// Returns false when no row has this id and status (a count of zero or no scalar);
+			// a count above zero and any exception give true.
 			try{
 				string sql =  SELECT_COUNT_PRUEFUNGSTHEORIE_BY_STATUS;
 				SqlConnection myConnection = this.getConnection();
@@ -131,7 +131,7 @@ namespace FahrpruefungVerwaltung
 				
 				myComm.Parameters.AddWithValue(PARAMETERNAME_PRUEFUNGSTHEORIE_ID,pt.PTheorie_ID.ToString());
 				myComm.Parameters.AddWithValue(PARAMETERNAME_STATUS,pt.Status);
-				if (myComm.ExecuteScalar()==null) {return false;}	
+				if (Convert.ToInt32(myComm.ExecuteScalar())==0) {return false;}	
 			}
 			catch(Exception ex)
 			{

@@ -68,7 +68,7 @@ namespace FahrpruefungVerwaltung
                     ecs.Kandidaten.Add(kandidat);
                 }
             }
-            catch {  }
+            catch { throw; }
             return ecs;
 
         }
@@ -308,7 +308,7 @@ namespace FahrpruefungVerwaltung
                     {
                         ServiceLogger.writeLogMessageToDataBase(Messages_CONST.MESSAGE_CODES.STACKDUMP, "sys_log", "UpdatePruefung_TheorieStatusByPTheorieID with iarestart = " + ex.Message + " StackTrace: " + ex.StackTrace);
 
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             con.Close();
                             con.Dispose();
@@ -376,7 +376,7 @@ namespace FahrpruefungVerwaltung
                     catch (SqlException ex)
                     {
                         ServiceLogger.writeLogMessageToDataBase(Messages_CONST.MESSAGE_CODES.STACKDUMP, "RemovePruefung_TheorieAllocation", "Error in RemovePruefung_TheorieAllocation Message: " + ex.Message + " StackTrace: " + ex.StackTrace);
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             con.Close();
                             con.Dispose();
@@ -443,7 +443,7 @@ namespace FahrpruefungVerwaltung
                     {
                         ServiceLogger.writeLogMessageToDataBase(Messages_CONST.MESSAGE_CODES.STACKDUMP, "UpdatePruefung_TheorieAllocateTeilsystem", "Error in UpdatePruefung_TheorieAllocateTeilsystem Message: " + ex.Message + " StackTrace: " + ex.StackTrace);
 
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             con.Close();
                             con.Dispose();
@@ -545,7 +545,7 @@ namespace FahrpruefungVerwaltung
                     catch (SqlException ex)
                     {
                         ServiceLogger.writeLogMessageToDataBase(Messages_CONST.MESSAGE_CODES.STACKDUMP, "UpdatePruefung_TheorieSignaturePPCByPTheorieID", "Error in UpdatePruefung_TheorieSignaturePPCByPTheorieID Message: " + ex.Message + " StackTrace: " + ex.StackTrace);
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             con.Close();
                             con.Dispose();
@@ -606,7 +606,7 @@ namespace FahrpruefungVerwaltung
                     catch (SqlException ex)
                     {
                         ServiceLogger.writeLogMessageToDataBase(Messages_CONST.MESSAGE_CODES.STACKDUMP, "UpdatePruefung_TheoriePSUploadByPTheorieID", "Error in UpdatePruefung_TheoriePSUploadByPTheorieID Message: " + ex.Message + " StackTrace: " + ex.StackTrace);
-                        if (ex.Number == 1205)
+                        if (ex.Number == 1205 && i < RetryCount - 1)
                         {
                             con.Close();
                             con.Dispose();

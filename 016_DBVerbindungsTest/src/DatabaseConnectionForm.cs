@@ -122,9 +122,16 @@ namespace DBVerbindungsTest
         private void bVerify_Click(object sender, EventArgs e)
         {
             // The dialog opens its connection in its constructor, so a failed login throws here
-            // before the dialog appears.
-            QueryForm f = new QueryForm(getDBConnectionString(true));
-            f.ShowDialog();
+            // before the dialog appears and is shown instead of the dialog.
+            try
+            {
+                QueryForm f = new QueryForm(getDBConnectionString(true));
+                f.ShowDialog();
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(caption: "DBVerbindungsTest", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, text: exc.Message);
+            }
         }
 
         private void bClose_Click(object sender, EventArgs e)

@@ -77,6 +77,7 @@ namespace FahrpruefungVerwaltung.business {
             string sqlQuery = "uspGetSondernutzungFragenAnzahl";
             SqlConnection oConnection = this.getConnection();
             SqlDataAdapter oAdapter = new SqlDataAdapter(sqlQuery, oConnection);
+            oAdapter.SelectCommand.CommandType = System.Data.CommandType.StoredProcedure;
             oAdapter.SelectCommand.Parameters.Add("@pm_id", System.Data.SqlDbType.Int).Value = pm_id;
             DataSet oDataSet = new DataSet();
             // Every query method rethrows with the SQL text in front of the message so the failing
@@ -110,9 +111,10 @@ namespace FahrpruefungVerwaltung.business {
 
             // Validity window: dtVon is inclusive and dtBis is exclusive, so a question whose
             // dtBis equals the exam date is already excluded. A null dtBis means open-ended.
-            sqlQuery = "select distinct sondernutzungID, sondernutzungVersion, frage_ID, frage_version, video_chapter from tblTNSondernutzungFrage F inner join tblSNKatalogFrageThemagruppe KF on KF.Frage_ID = F.Frage_ID inner join tblSondernutzunName SN ON SN.id = F.SondernutzungID where pm_ID = @pm_id and dtVon <= @stichtag and (dtBis is null or dtBis > @stichtag) and (dtUntil is null or dtUntil <= @stichtag)" + dgsFilter + " and Themagruppen_ID = @themagruppe order by sondernutzungID, sondernutzungVersion, Frage_ID, Frage_version";
+            sqlQuery = "select distinct sondernutzungID, sondernutzungVersion, F.frage_ID, frage_version, video_chapter from tblTNSondernutzungFrage F inner join tblSNKatalogFrageThemagruppe KF on KF.Frage_ID = F.Frage_ID inner join tblSondernutzunName SN ON SN.id = F.SondernutzungID where pm_ID = @pm_id and dtVon <= @stichtag and (dtBis is null or dtBis > @stichtag) and (dtUntil is null or dtUntil <= @stichtag)" + dgsFilter + " and Themagruppen_ID = @themagruppe order by sondernutzungID, sondernutzungVersion, Frage_ID, Frage_version";
             SqlConnection oConnection = this.getConnection();
             SqlDataAdapter oAdapter = new SqlDataAdapter(sqlQuery, oConnection);
+            oAdapter.SelectCommand.Parameters.Add("@pm_id", System.Data.SqlDbType.Int).Value = pm_id;
             oAdapter.SelectCommand.Parameters.Add("@themagruppe", System.Data.SqlDbType.Int).Value = themagruppen_id;
             oAdapter.SelectCommand.Parameters.Add("@stichtag", System.Data.SqlDbType.DateTime).Value = pruefungsTermin;
             DataSet oDataSet = new DataSet();
