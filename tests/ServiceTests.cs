@@ -9,6 +9,7 @@ using System.Threading;
 using FahrpruefungVerwaltung;
 using GARTELIX.Global;
 using Microsoft.Win32;
+using TelleRix.XML;
 using Xunit;
 
 /// <summary>The FPV web service as .ci/run hosts it (001_part/serve.sh: nginx and fastcgi-mono-server4 on 127.0.0.1:8080).</summary>
@@ -145,7 +146,8 @@ public class ServiceTests
     [Fact]
     public void IsSignatureOkAcceptsAnUnchangedSignedStringOnly()
     {
-        string signed = Result("CYVEFENGetExamCandidatesList", "<teilsyskenn>PPC1</teilsyskenn><versnr>1</versnr><code>1</code>");
+        // Signed as the service signs its answers, with its certificate CN=FPVService.
+        string signed = XMLCrypto.signString("<ExamCandidates />", "FPVService", new XMLValidationResult());
         Assert.Equal("", Result("CYVEFENIsSignatureOK", "<signedString>" + signed + "</signedString>"));
         byte[] changed = Convert.FromBase64String(signed);
         changed[Encoding.ASCII.GetString(changed).IndexOf("ExamCandidates")] ^= 1;
