@@ -13,7 +13,13 @@ mkdir -p "$RUN"
 X509=System.Security.Cryptography.X509Certificates
 STORE="var store = new $X509.X509Store($X509.StoreLocation.LocalMachine); store.Open($X509.OpenFlags.ReadWrite);"
 if [ "$(csharp -e "$STORE print(store.Certificates.Find($X509.X509FindType.FindBySubjectName, \"FPVService\", false).Count);")" = "0" ]; then
-  openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=FPVService -days 3650 -keyout "$RUN/key.pem" -out "$RUN/cert.pem" 2>/dev/null
+  # Mono loses a key whose private exponent or CRT values are a byte short (a leading zero) when
+  # it hands the key from the store to the certificate, so such a key is made anew.
+  until openssl genrsa -traditional -out "$RUN/key.pem" 2048 2>/dev/null &&
+    openssl rsa -in "$RUN/key.pem" -outform der -traditional 2>/dev/null | openssl asn1parse -inform der |
+    awk '{ match($0, / l= *[0-9]+/); l = substr($0, RSTART + 3, RLENGTH - 3) + 0 }
+      NR == 5 && l < 256 || NR > 7 && l < 128 { short = 1 } END { exit short }'; do :; done
+  openssl req -x509 -key "$RUN/key.pem" -subj /CN=FPVService -days 3650 -out "$RUN/cert.pem"
   # The key goes to Mono's key pair store, where the certificate finds it (3DES/SHA1: what Mono reads).
   openssl pkcs12 -export -inkey "$RUN/key.pem" -in "$RUN/cert.pem" -out "$RUN/cert.pfx" -passout pass:FPVService \
     -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
